@@ -1,0 +1,629 @@
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using ZALDENEX.Comum.Negocio.Dominio;
+using ZALDENEX.Comum.Servicos.Dominio;
+using ZenvaTro.OIC.Controles.Controles;
+using ZenvaTro.OIC.Controles.Dialogos;
+using ZenvaTro.OIC.Controles.Formularios;
+using ZenvaTro.OIC.Controles.Formularios.Consultas;
+using ZenvaTro.OIC.Controles.Formularios.Util;
+using ZenvaTro.OIC.Controles.Formularios.Rotinas;
+using ZenvaTro.OIC.Controles.Web;
+using ZenvaTro.OIC.Geradores.Saida;
+using ZenvaTro.OIC.Negocio;
+using ZenvaTro.OIC.Negocio.Enums;
+using ZenvaTro.OIC.Negocio.Traducoes;
+using ZenvaTro.OIC.Servicos.ZALDENEX;
+using ZenvaTro.OIC.Uteis.exception;
+using ZenvaTro.OIC.Controles.Formularios.Base;
+using ZenvaTro.OIC.Controles.Controles.Combobox;
+using ZenvaTro.OIC.Servicos.WebApi.Models;
+using ZenvaTro.OIC.Servicos.WebApi.Models.Enums;
+using ZenvaTro.OIC.Servicos.WebApi.Base;
+using ZenvaTro.OIC.Servicos.WebApi.Repositorios;
+using ZenvaTro.OIC.Servicos.WebApi.Client;
+using ZenvaTro.OIC.Uteis;
+
+namespace ZenvaTro.OIC.CertificadosECV.Rotinas {
+	public partial class FormCadastrarLaudo : FormConfiguracao {
+		InspecaoMovelLaudo _movimento;
+		AnaliseProcede _analiseProcede;
+		bool _bloqueado;
+		bool _carregou;
+		bool _erroValidarVeiculo;
+		bool _excedido;
+		InspecaoLaudo _inspecao;
+		string _msgValidacaoVeiculo;
+		bool _naoConforme;
+		bool _processandoValidacaoLaudo;
+		bool _processouValidacaoLaudo;
+		RegraAnalise _regra;
+
+		Usuario _usuarioBiometria;
+
+		Vistoria _vistoria;
+		BrowserControl _browserControl;
+
+		TabPage tabProprietario;
+		GroupBox grpProprietario;
+		Button btnCep;
+		MaskedTextBox mskCNPJ;
+		MaskedTextBox mskCEP;
+		Button btnBuscarProprietario;
+		TextBox txtProprietario;
+		TextBox txtEndereco;
+		MaskedTextBox mskCPF;
+		MaskedTextBox mskTelefone;
+		Label lblFundoAmarelo;
+		Label lblInspecaoAnterior;
+		Label lblObrigatorio;
+		GroupBox grpInspecao;
+		Label lblDataInspecao;
+		Label lblVencimento;
+		DateTimePicker dtpVencimento;
+		Label lblOS;
+		TextBox txtObs;
+		GroupBox grpVeiculo;
+		Label lblPlaca;
+		Label lblChassi;
+		MaskedTextBox mskChassi;
+		MaskedTextBox mskMotor;
+		Label lblMotor;
+		RadioButton rbtChassiRemarcado;
+		RadioButton rbtChassiOriginal;
+		RadioButton rbtMotorSubstituido;
+		MaskedTextBox mskLacre;
+		Label lblLacre;
+		MaskedTextBox mskRenavam;
+		Label lblRenavam;
+		Panel pnlOrigemMotor;
+		RadioButton rbtMotorRemarcado;
+		RadioButton rbtMotorOriginal;
+		Panel pnlOrigemChassi;
+		PictureBox picChassi;
+		PictureBox picTraseira;
+		PictureBox picPanoramica;
+		PictureBox picMotor;
+		PictureBox picDianteira;
+		Button btnAnexarMotor;
+		Button btnAnexarChassi;
+		Label lblMarcaModelo;
+		TabPage tabItensVistoria;
+		TextBox txtOS;
+		TextBox txtNF;
+		Button btnCadastrar;
+		BindingSource bsMovimento;
+		OpenFileDialog openFileDialog1;
+		BindingSource bsInspecao;
+		ComboBox cmbMunicipioOrigem;
+		Timer timerAlertas;
+		ComboBox cmbObservacao;
+		ComboBox cmbTipo;
+		ComboBox cmbCarrocaria;
+		ComboBox cmbCategoriaVeiculo;
+		TabPage tabVeiculo;
+		Button btnExtra;
+		PictureBox picExtra;
+		GroupBox grpDestino;
+		ComboBox cmbUFDestino;
+		ComboBox cmbMunicipioDestino;
+		ComboBox cmbUFOrigem;
+		GroupBox grpIdentificacao;
+		RadioButton rbtChassiVestigioAdulteracao;
+		Button btnConsultarBIN;
+		RadioButton rbtMotorVestigioAdulteracao;
+		NumericUpDownEx nudPBT;
+		NumericUpDownEx nudCMT;
+		NumericUpDownEx nudPassageiros;
+		NumericUpDownEx nudCapacidadeCarga;
+		NumericUpDownEx nudPotencia;
+		NumericUpDownEx nudCilindradas;
+		Label label7;
+		NumericUpDownEx nudAnoModelo;
+		NumericUpDownEx nudAnoFabricacao;
+		ComboBox cmbCor;
+		ComboBox cmbCombustivel;
+		ComboBox cmbEspecie;
+		CheckBox chkPlaqueta;
+		CheckBox chkDificilAcesso;
+		CheckBox chkRecall;
+		Label lblNumeroConsultaBIN;
+		Label label9;
+		Label label10;
+		Button btnSemMotor;
+		PlanilhaTeste planilhaTeste1;
+		Label lblSelecioneTipoVeiculo;
+		NumericUpDownEx nudQuilometragem;
+		Label lblAnoModelo;
+		Label lblAnoFabricacao;
+		Label lblDescricaoFotoExtra;
+		TextBox txtDescricaoFotoExtra;
+		TextBox txtChatEnvio;
+		TextBox txtChat;
+		Panel pnlRequisitosAnalise;
+		Panel pnlRequisitos;
+		Label lblRequisitos;
+		Label lblCredenciamentoVencido;
+		Label lblValidacaoVeiculo;
+		Label lblECVInativa;
+		Label lblBloqueado;
+		Label lblNaoConformidade;
+		Label lblTempoExcedido;
+		Panel pnlChat;
+		Label lblChat;
+		Button btnSalvarLocalmente;
+		Button btnAnalisar;
+		Label lblTempoRestante;
+		TabPage tabAnalises;
+		PictureBox pictureBox1;
+		Panel panel1;
+		GroupBox grpVistoria;
+		Label lblResultado;
+		Label label13;
+		Label lblSituacao;
+		Label label11;
+		Label lblQtdPreLaudos;
+		Label label12;
+		Label lblNumeroAnalise;
+		Label label3;
+		GroupBox grpPreLaudos;
+		GroupBox groupBox1;
+		PictureBox picAnaliseTraseira;
+		Label label14;
+		Label lblAnaliseMotor;
+		Label lblAnaliseChassi;
+		Label lblAnaliseTraseira;
+		PictureBox picAnaliseChassi;
+		Label label15;
+		PictureBox picAnaliseMotor;
+		Label label16;
+		protected DataGridView gridPreLaudos;
+		Label lblResultadoAnaliseMotor;
+		Label lblResultadoAnaliseChassi;
+		Label lblResultadoAnaliseTraseira;
+		Label lblAnalise;
+		Label lblInformacoesAnalise;
+		Panel pnlAnalise;
+		Timer timerAnalise;
+		LinkLabel lnkConectar;
+		Label lblPanoramica;
+		Label lblDianteira;
+		Label lblUltimoEmitido;
+		Label label2;
+		GroupBox grpOrdemServico;
+		Button btnOS;
+		Label lblUsuarioLogado;
+		LinkLabel lnkConsultarTentativas;
+		LinkLabel lnkLocalizarMotorChassi;
+		PictureBox pctLogoOcchio;
+		Timer timerAtualizarAnalise;
+		PictureBox picCRLV;
+		Button btnAnexarCRLV;
+		TextBox txtEmail;
+		TableLayoutPanel pnlIdentificacao;
+		Label lblIdentificacao;
+		Button btnCorrigirPlaca;
+		Label label18;
+		Label label19;
+		TabPage tabChassiMotor;
+		TabPage tabFotosOCR;
+		TabPage tabFotosExtras;
+		PictureBox picTraseiraOCR;
+		Label label20;
+		Button btnAnexarDianteira;
+		Panel pnlAnaliseProcede;
+		Button btnReceberAnaliseProcede;
+		Button btnEnviarAnaliseProcede;
+		Label lblParecerProcede;
+		Label lblAnaliseProcede;
+		Button btnAnexarHodometro;
+		PictureBox picHodometro;
+		Label label22;
+		PictureBox picPlacaLacre;
+		Label label21;
+		Button btnAnexarEtiqueta;
+		Label label23;
+		PictureBox picEtiquetasIdentificacao;
+		Button btnAnexarPlacaLacre;
+		TextBox txtNumeroEixo;
+		Label label26;
+		TextBox txtNumeroCarroceria;
+		Label label25;
+		Label label24;
+		TextBox txtNumeroCambio;
+		Label label27;
+		TabPage tbpVisualizacao;
+		WebBrowser wbbVisualizacao;
+
+		#region Dispose
+
+		/// <summary>
+		/// Clean up any resources being used.
+		/// </summary>
+		public new void Dispose() {
+			_movimento?.Dispose();
+			_analiseProcede?.Dispose();
+			_inspecao?.Dispose();
+			_msgValidacaoVeiculo = null;
+			_regra?.Dispose();
+			_usuarioBiometria?.Dispose();
+			_vistoria?.Dispose();
+			base.Dispose();
+		}
+
+		#endregion
+
+		System.ComponentModel.IContainer components = null;
+
+		#region Construtor
+
+		public FormCadastrarLaudo(InspecaoMovelLaudo movimento) {
+			InitializeComponent();
+			_movimento = movimento;
+			Inicializa();
+		}
+
+		#endregion
+
+		#region Metodos
+
+		void Inicializa() {
+			LimpaControles();
+			BindingControles();
+			MostraLegenda();
+			DesabilitaSalvar();
+			VerificaTempoExcedido();
+			_carregou = true;
+			Icon = ZenvaTro.OIC.Controles.Tema.Instancia.Icone;
+			btnAnalisar.BackgroundImage = ZenvaTro.OIC.Controles.Tema.Instancia.FundoBotaoLogin;
+			btnSalvarLocalmente.BackgroundImage = ZenvaTro.OIC.Controles.Tema.Instancia.FundoBotaoLogin;
+			btnCadastrar.BackgroundImage = ZenvaTro.OIC.Controles.Tema.Instancia.FundoBotaoLogin;
+			_msgValidacaoVeiculo = string.Empty;
+			DesabilitarAnalise();
+			lnkLocalizarMotorChassi.Visible = _inspecao.Marca != null && Programa.ObterPodeAcessarOcchio();
+			btnAnalisar.Visible = Programa.ObterPodeAcessarOcchio();
+			btnAnexarDianteira.Visible = Parametro.Instancia.AnexarFotoDianteiraOCR;
+			PosicionarCampoMascara(this);
+			GeraPlanilhaTeste();
+			HabilitarIntegracaoOS();
+		}
+
+		void LimpaControles() {
+			ExecutaMetodo(string.Empty, () => {
+				lblUsuarioLogado.Visible = false;
+				_usuarioBiometria = null;
+				timerAlertas.Start();
+			});
+		}
+
+		void BindingControles() {
+			List<BindingSource> bindings = new List<BindingSource>() { bsInspecao, bsMovimento };
+			bindings.ForEach(t => {
+				t.BindingComplete += bs_BindingComplete;
+				t.DataError += bs_DataError;
+			});
+			// The movement must be loaded before InspecaoLaudo is built from it, and _inspecao
+			// must exist before the bindings, combos and labels below read from it; Inicializa
+			// runs this before MostraLegenda, VerificaTempoExcedido and the Marca check, which all
+			// dereference _inspecao.
+			_movimento.CarregaObjeto();
+			_inspecao = new InspecaoLaudo(_movimento);
+			bsInspecao.DataSource = _inspecao;
+			bsMovimento.DataSource = _inspecao.InspecaoMovelLaudo;
+			// Origin and destination are captured before any combo gets its DataSource, and are
+			// applied only after every list is filled, so the selections restored at the end are
+			// the inspection's own values.
+			var origem = _inspecao.Origem;
+			var destino = _inspecao.Destino;
+			cmbUFOrigem.DataSource = UF.BuscarTodos();
+			cmbUFOrigem.ValueMember = "Sigla";
+			// The destination list drops entries whose Sigla is null or empty, while the origin
+			// list keeps every entry returned by UF.BuscarTodos.
+			var ufsBuscadas = UF.BuscarTodos().Where(x => !string.IsNullOrEmpty(x.Sigla)).ToList();
+			cmbUFDestino.DataSource = ufsBuscadas;
+			cmbUFDestino.ValueMember = "Sigla";
+			cmbObservacao.DataSource = Observacao.BuscarTodos();
+			cmbObservacao.ValueMember = "Descricao";
+			cmbTipo.DataSource = TipoVeiculo.BuscarTodos();
+			cmbTipo.ValueMember = "Nome";
+			cmbTipo.SelectedItem = _inspecao.Tipo;
+			cmbCarrocaria.DataSource = Carrocaria.BuscarTodos();
+			cmbCarrocaria.ValueMember = "Nome";
+			cmbCarrocaria.SelectedItem = _inspecao.Carrocaria;
+			cmbCategoriaVeiculo.DataSource = CategoriaVeiculo.BuscarTodos();
+			cmbCategoriaVeiculo.ValueMember = "Nome";
+			cmbCategoriaVeiculo.SelectedItem = _inspecao.CategoriaVeiculo;
+			cmbCombustivel.DataSource = Combustivel.BuscarTodos();
+			cmbCombustivel.ValueMember = "Nome";
+			cmbCombustivel.SelectedItem = _inspecao.Combustivel;
+			cmbEspecie.DataSource = Especie.BuscarTodos();
+			cmbEspecie.ValueMember = "Nome";
+			cmbEspecie.SelectedItem = _inspecao.Especie;
+			cmbCor.DataSource = Negocio.Cor.BuscarTodos();
+			cmbCor.ValueMember = "Nome";
+			cmbCor.SelectedItem = _inspecao.Cor;
+			// Origin and destination are dereferenced here without a null check, so an inspection
+			// with no origin or destination throws while the form is being built.
+			cmbUFOrigem.SelectedItem = origem.UF;
+			cmbMunicipioOrigem.SelectedItem = origem;
+			cmbUFDestino.SelectedItem = destino.UF;
+			cmbMunicipioDestino.SelectedItem = destino;
+
+			EscreveIdentificacao();
+		}
+
+		void EscreveIdentificacao() {
+			var placa = string.Empty;
+			var PlacaLogica = _inspecao.InspecaoMovelLaudo.PlacaLogica;
+			// The plate is used only when its string form is non-empty and Valor is not null;
+			// otherwise the label shows an empty string for plate-identified inspections.
+			if (!string.IsNullOrEmpty((string)PlacaLogica) && PlacaLogica.Valor != null)
+				placa = PlacaLogica.Valor;
+			// Inspections not identified by plate show the chassis value instead, which assumes
+			// Chassi is set in that case.
+			lblIdentificacao.Text = _inspecao.InspecaoMovelLaudo.IdentificadoPorPlaca ? placa : _inspecao.InspecaoMovelLaudo.Chassi.Valor;
+		}
+
+		void CarregaMunicipio(string siglaUF, ComboBox cmbMunicipio) {
+			var municipios = Municipio.BuscarTodosUF(siglaUF);
+			cmbMunicipio.DataSource = municipios;
+			cmbMunicipio.ValueMember = "Nome";
+			// Clearing the selection after a reload stops the first municipality of the new state
+			// from being picked by default; callers set the wanted municipality afterwards.
+			cmbMunicipio.SelectedItem = null;
+		}
+
+		void MostraLegenda() {
+			var cor = Color.White;
+			lblFundoAmarelo.Visible = false;
+			lblInspecaoAnterior.Visible = false;
+			if (_inspecao.CarregouAnterior) {
+				lblFundoAmarelo.Visible = true;
+				lblInspecaoAnterior.Visible = true;
+				// When data came from a previous inspection, owner and inspection fields are
+				// painted with the legend label's background color so the user can see which
+				// values were carried over.
+				cor = lblFundoAmarelo.BackColor;
+			}
+			ColoreCampos(grpProprietario, cor);
+			ColoreCampos(grpInspecao, cor);
+		}
+
+		void VerificaTempoExcedido() {
+			_excedido = _inspecao.InspecaoMovelLaudo.TempoExcedido(Certificado.ECV);
+		}
+
+		#endregion
+
+		#region Validação
+
+		#region Métodos
+
+		static decimal GetSaldoTaxa(RetornoListarSaldoPorCNPJDTO saldoTaxa)
+		{
+		    // Returns the first balance in the list, or 0 when the list is empty; a null Retorno
+		    // would throw.
+		    return saldoTaxa.Retorno.Select(s => s.Saldo).FirstOrDefault();
+		}
+
+		void VerificaLaudo()
+		{
+			// This flag is set before the work starts and is cleared only by the final callback of
+			// VerificaLaudoThread, so other code can tell when a background check is still
+			// running.
+			_processandoValidacaoLaudo = true;
+			_msgValidacaoVeiculo = string.Empty;
+			try
+			{
+				// The validation reports its results through the ref fields instead of a return
+				// value, so those fields keep whatever values it wrote even if it later throws.
+				_inspecao.InspecaoMovelLaudo.ValidaVeiculo(ref _naoConforme, ref _bloqueado, ref _processouValidacaoLaudo);
+			}
+			catch(NegocioException ne)
+			{
+				_erroValidarVeiculo = true;
+				_msgValidacaoVeiculo = ne.Message;
+			}
+		}
+
+		void VerificaLaudoThread()
+		{
+			// The first callback runs on failure and the second runs when the work finishes,
+			// clearing the in-progress flag.
+			Paralelo.RodaEmThread(VerificaLaudo, () => { _erroValidarVeiculo = true; },
+				() => { _processandoValidacaoLaudo = false; });
+		}
+
+		void ConsultarUltimoLaudo()
+		{
+			var retorno = string.Empty;
+			var placa = _inspecao.InspecaoMovelLaudo.PlacaLogica;
+		    // The last report is looked up only for a well-formed plate; for any other plate the
+		    // requirement label is updated with an empty string.
+		    if (NumeroPlaca.Validar((string)placa))
+			{
+				retorno = InspecaoLaudo.ObterUltimoLaudo(placa);
+			}
+			// This method runs on a worker thread, so the label must be updated through the
+			// control thread helper.
+			RodaThreadControles(() => { AlteraRotuloRequisito(lblUltimoEmitido, retorno); });
+		}
+
+		void ConsultarUltimoLaudoThread()
+		{
+			Paralelo.RodaEmThread(ConsultarUltimoLaudo, null, null);
+		}
+
+		#endregion
+
+		#endregion
+
+		#region Funcionalidades
+
+		#region OS
+
+		void HabilitarIntegracaoOS()
+		{
+			// With OS integration on, the OS number can only come from the lookup button, so the
+			// text box is read-only.
+			txtOS.Enabled = !Parametro.Instancia.IntegrarOSEmissaoLaudo;
+			btnOS.Visible = Parametro.Instancia.IntegrarOSEmissaoLaudo;
+		}
+
+		#endregion
+
+		#region Salvar
+
+		void DesabilitaSalvar() {
+			btnCadastrar.Visible = false;
+		}
+
+		void HabilitaSalvar() {
+			btnCadastrar.Visible = true;
+		}
+
+		#endregion
+
+		#region Anexar
+
+		Image AnexarImagem(string tipo) {
+			// Only JPEG files are offered. Image.FromFile keeps the file locked while the image is
+			// in use.
+			openFileDialog1.Filter = "(Jpeg Files)| *.jpg; *.jpeg";
+			openFileDialog1.Title = "Selecione um arquivo JPG para a imagem " + tipo;
+			if (openFileDialog1.ShowDialog() == DialogResult.OK && File.Exists(openFileDialog1.FileName)) {
+				try {
+					return Image.FromFile(openFileDialog1.FileName);
+				}
+				catch {
+					throw new NegocioException("Não foi possível carregar a imagem. Tente outro arquivo.");
+				}
+			}
+			return null;
+		}
+
+		void AnexarFoto(string tipo, TipoCategoriaFoto categoria) {
+			var image = AnexarImagem(tipo);
+			if (image != null) {
+				_inspecao.InspecaoMovelLaudo.AnexarFoto(categoria, image);
+				// The binding is reset so the picture boxes bound to the movement show the new
+				// photo.
+				bsMovimento.ResetBindings(false);
+			}
+		}
+
+		void AnexaFotoSemMotor()
+		{
+			// If no placeholder image is configured, nothing is attached and no error is shown.
+			var image = Parametro.FotoSemMotor;
+			if (image != null)
+			{
+				_inspecao.InspecaoMovelLaudo.AnexarFoto(TipoCategoriaFoto.MotorAusente, image);
+				bsMovimento.ResetBindings(false);
+			}
+		}
+
+		void ZoomFoto(string legenda, Image imagem) {
+			new FormImagem(legenda, imagem).ShowDialog();
+		}
+
+		#endregion
+
+		#region OS
+
+		void BuscarOS() {
+			if (string.IsNullOrEmpty((string)_inspecao.InspecaoMovelLaudo.PlacaLogica)) {
+				Dialogo.MostraAlerta("Infome uma placa válida!");
+				return;
+			}
+			List<OrdemServico> dados = null;
+			ExecutaMetodo("Consultando ordens de serviço do veículo",
+				() => { dados = OrdemServico.ListarOrdemServicoVeiculo(_inspecao.InspecaoMovelLaudo.PlacaLogica); });
+			OrdemServico os = null;
+			// When OS payment happens after the report is issued and the vehicle has no orders, a
+			// new order is created. Otherwise the existing orders, possibly empty or null, are
+			// listed for choice.
+			if (Parametro.Instancia.PagarOSAposEmissaoLaudo && (dados == null || !dados.Any())) {
+				var formNovaOs = new FormNovaOS(_inspecao.InspecaoMovelLaudo.PlacaLogica);
+				formNovaOs.ShowDialog();
+				if (formNovaOs.DialogResult == DialogResult.OK)
+					os = formNovaOs.Saida;
+			}
+			else {
+				var form = new FormOrdemServico(dados, _inspecao.InspecaoMovelLaudo.PlacaLogica, null, Certificado.ECV);
+				form.ShowDialog();
+				if (form.DialogResult == DialogResult.OK)
+					os = form.Saida;
+			}
+			if (os != null) {
+				_inspecao.CopiarOrdemServico(os);
+				bsInspecao.ResetBindings(false);
+			}
+			// Focus moves to the invoice field whether or not an order was chosen.
+			ActiveControl = txtNF;
+		}
+
+		#endregion
+
+		#region Proprietario
+
+		void BuscaDadosProprietario() {
+			FormCliente formCliente;
+			// CPF takes priority over CNPJ, and CNPJ over the name, when pre-filling the customer
+			// search.
+			if (!string.IsNullOrEmpty(mskCPF.Text))
+				formCliente = new FormCliente(txtProprietario.Text, mskCPF.Text, null);
+			else if (!string.IsNullOrEmpty(mskCNPJ.Text))
+				formCliente = new FormCliente(txtProprietario.Text, null, mskCNPJ.Text);
+			else if (!string.IsNullOrEmpty(txtProprietario.Text))
+				formCliente = new FormCliente(txtProprietario.Text, null, null);
+			else
+				formCliente = new FormCliente();
+			formCliente.ShowDialog();
+			if (formCliente.DialogResult == DialogResult.OK) {
+				_inspecao.CopiarCliente(formCliente.Cliente);
+				var origem = _inspecao.Origem;
+				// A customer whose municipality is not registered leaves Origem null. The customer
+				// data has already been copied, but the bindings are not refreshed in that case.
+				if (origem != null) {
+					bsInspecao.ResetBindings(false);
+					cmbUFOrigem.SelectedItem = origem.UF;
+					// The municipality list must be reloaded for the new state before the
+					// municipality can be selected; otherwise the item would not be in the list.
+					CarregaMunicipio(origem.UF.Sigla, cmbMunicipioOrigem);
+					cmbMunicipioOrigem.SelectedItem = origem;
+					ActiveControl = cmbUFDestino;
+				}
+				else
+					Dialogo.MostraAlerta("Município não cadastrado!");
+			}
+		}
+
+		void BuscaDadosCEP() {
+			var formConsultaCEP = new FormConsultaCEP(mskCEP.Text);
+			formConsultaCEP.ShowDialog();
+			if (formConsultaCEP.DialogResult == DialogResult.OK && formConsultaCEP.Logradouro != null) {
+				_inspecao.CopiarCEP(formConsultaCEP.Logradouro, formConsultaCEP.ManterEndereco);
+				// When the user keeps the current address, focus skips to the phone field;
+				// otherwise it goes to the address so the number can be typed after the street.
+				var control = (Control)(formConsultaCEP.ManterEndereco ? mskTelefone : txtEndereco);
+				ActiveControl = control;
+				if (control is TextBox textbox)
+					textbox.Select(control.Text.Length, 0);
+				bsInspecao.ResetBindings(false);
+				// The origin municipality list is not reloaded here, so the selection only takes
+				// effect if the CEP state's municipalities are already loaded in the combo.
+				cmbUFOrigem.SelectedItem = _inspecao.UF;
+				cmbMunicipioOrigem.SelectedItem = _inspecao.Origem;
+			}
+		}
+
+		#endregion
+
+		#endregion
+	}
+}
