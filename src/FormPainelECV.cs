@@ -152,7 +152,7 @@ namespace ZenvaTro.OIC.CertificadosECV
             // non-zero code. This check does not look at the dialog result, while the refresh
             // below still runs only on OK.
             if (dlg.Movimento.Codigo != 0)
-                new FormCadastrarLaudoSCLV(new InspecaoMovelLaudo(dlg.Movimento.Codigo)).ShowDialog();
+                new FormCadastrarLaudo(new InspecaoMovelLaudo(dlg.Movimento.Codigo)).ShowDialog();
             
 
             if (dlg.DialogResult == DialogResult.OK) this.timerInspecoesMoveis_Tick(null, null);

@@ -12,7 +12,7 @@ using ZenvaTro.OIC.Controles.Formularios;
 using ZenvaTro.OIC.Controles.Formularios.Autenticacao;
 using ZenvaTro.OIC.Controles.Formularios.Configuracoes;
 using ZenvaTro.OIC.Controles.Formularios.Historicos;
-using ZenvaTro.OIC.Controles.Tema;
+using ZenvaTro.OIC.Controles;
 using ZenvaTro.OIC.Negocio;
 using ZenvaTro.OIC.Negocio.Enums;
 using ZenvaTro.OIC.Uteis;
@@ -114,9 +114,9 @@ namespace ZenvaTro.OIC.CertificadosECV
     {
       Tema.Instancia.AplicarTema();
 
-      // An organ of type ECV ends the program. Every other type gets a panel, chosen by the
-      // ECVBahia flag.
-      if(Orgao.Instancia.Tipo == TipoOrgao.ECV)
+      // The module is exclusive to ECVs: any other organ type ends the program. An ECV gets a
+      // panel, chosen by the ECVBahia flag.
+      if(Orgao.Instancia.Tipo != TipoOrgao.ECV)
       {
         Dialogo.MostraAlerta("Módulo de acesso exclusivo para ECV!");
         Environment.Exit(0);

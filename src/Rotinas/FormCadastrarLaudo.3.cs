@@ -6,7 +6,7 @@ using ZenvaTro.OIC.Controles.Formularios.Rotinas;
 using ZenvaTro.OIC.Controles.Relatorios.Fichas;
 
 using ZenvaTro.OIC.Negocio;
-using ZALDENEX.Comum.Negocio.Dominio;
+using UGC.Comum.Negocio.Dominio;
 using System.Windows.Forms;
 using ZenvaTro.OIC.Negocio.Enums;
 using ZenvaTro.OIC.Uteis;
@@ -29,7 +29,7 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
             // once.
             bool valida = true;
 
-            if (_inspecao.Origem == null || cmbMunicipioDestino.SelectedItem == null)
+            if (_inspecao.Destino == null || cmbMunicipioDestino.SelectedItem == null)
             {
                 valida = false;
                 errorProvider1.SetError(cmbMunicipioDestino, "Selecione o município de destino.");
@@ -112,7 +112,7 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
             // value must pass NumeroTelefone.
             if (_inspecao.Telefone != null)
                 if (!string.IsNullOrEmpty(_inspecao.Telefone.Trim()))
-                    if (!ZALDENEX.Comum.Negocio.Dominio.NumeroTelefone.Validar(_inspecao.Telefone))
+                    if (!UGC.Comum.Negocio.Dominio.NumeroTelefone.Validar(_inspecao.Telefone))
                     {
                         valida = false;
                         errorProvider1.SetError(mskTelefone, "Digite um telefone válido com no mínimo 10 dígitos");
@@ -123,7 +123,7 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
                 var emailsDividos = _inspecao.Email.Split(';');
                 foreach (string email in emailsDividos)
                 {
-                    if (!ZALDENEX.Comum.Negocio.Dominio.EnderecoEmail.Validar(email))
+                    if (!UGC.Comum.Negocio.Dominio.EnderecoEmail.Validar(email))
                     {
                         valida = false;
                         errorProvider1.SetError(txtEmail, "Digite um endereço de e-mail válido.");
@@ -142,7 +142,7 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
         {
             // The registry query needs a valid RENAVAM. Focus returns to the field so it can be
             // corrected.
-            if (!ZALDENEX.Comum.Negocio.Dominio.NumeroRENAVAM.Validar(_inspecao.Renavam))
+            if (!UGC.Comum.Negocio.Dominio.NumeroRENAVAM.Validar(_inspecao.Renavam))
             {
                 Dialogo.MostraAlerta("Digite o número do RENAVAM!");
                 ActiveControl = mskRenavam;

@@ -278,7 +278,7 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
         {
             // Short-circuits in this order: form fields, then analysis, then the fingerprint. The
             // biometric dialog is therefore shown only after the first two checks pass.
-            return ValidaFormulario() && ConcluiuAnalise() && ValidarUsuario();
+            return ValidaFormulario(true) && ConcluiuAnalise() && ValidarUsuario();
         }
 
         /// <summary>
@@ -453,10 +453,10 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
                     if (planilhaTeste1.CondicoesMarcadas != null)
                     {
                         _inspecao.Condicoes = planilhaTeste1.CondicoesMarcadas;
-                        // The inspection is compliant only when no marked condition has the Falha
+                        // The inspection is compliant only when no marked condition has the Nao
                         // result. When no conditions are marked, the previous Conforme value is
                         // kept.
-                        _inspecao.Conforme = _inspecao.Condicoes.FirstOrDefault(x => x.Resultado == CondicaoVistoria.EnResultado.Falha) == null;
+                        _inspecao.Conforme = _inspecao.Condicoes.FirstOrDefault(x => x.Resultado == CondicaoVistoria.EnResultado.Nao) == null;
                     }
 
                     var geradorLaudo = new GeradorHtml();                    

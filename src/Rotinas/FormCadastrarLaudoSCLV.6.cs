@@ -62,7 +62,7 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
         private void txtProprietario_TabStopChanged(object sender, EventArgs e)
         {
             // Replaces the owner name with its accent-free form.
-            this.txtProprietario.Text = this.RemoverAcentosTexto(this.txtProprietario.Text);
+            this.txtProprietario.Text = RemoverAcentosTexto(this.txtProprietario.Text);
         }
 
         #endregion

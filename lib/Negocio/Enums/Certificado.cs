@@ -1,0 +1,7 @@
+namespace ZenvaTro.OIC.Negocio.Enums
+{
+  public enum Certificado
+  {
+    ECV, SCLV
+  }
+}

@@ -1,0 +1,7 @@
+namespace ZenvaTro.OIC.Negocio.Enums
+{
+  public enum OrigemChassi
+  {
+    Original, Regravado, SemChassi, VISUAL, NaoAutorizado
+  }
+}

@@ -1,0 +1,7 @@
+namespace ZenvaTro.OIC.Negocio.Enums
+{
+  public enum OrigemMotor
+  {
+    Original, Remarcado, Substituido, SemMotor, NaoAutorizado
+  }
+}

@@ -1,0 +1,7 @@
+namespace ZenvaTro.OIC.Negocio.Enums
+{
+  public enum SituacaoInspecaoMovel
+  {
+    Aberto, Digitando, SalvoLocalmente, Emitido, Cancelado, Excluido
+  }
+}

@@ -1,0 +1,7 @@
+namespace ZenvaTro.OIC.Negocio.Enums
+{
+  public enum SituacaoLaudo
+  {
+    Digitando, SalvoLocalmente, Emitido, Cancelado
+  }
+}

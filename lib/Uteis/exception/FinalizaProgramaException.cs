@@ -1,0 +1,9 @@
+using System;
+
+namespace ZenvaTro.OIC.Uteis.exception
+{
+  public class FinalizaProgramaException : Exception
+  {
+    public FinalizaProgramaException(string message) : base(message) { }
+  }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace ZenvaTro.OIC.Uteis.exception
+{
+  public class NegocioException : Exception
+  {
+    public NegocioException(string message) : base(message) { }
+  }
+}

@@ -1,0 +1,13 @@
+// Stands in for the outside report generator library GeradorLaudoSclvDominio (SCLV certificate data).
+using System.Collections.Generic;
+
+namespace GeradorLaudoSclvDominio
+{
+  public class GrupoTeste
+  {
+    public List<ItemTeste> ItensTeste { get; set; }
+    public int Cod_GrupoTeste { get; set; }
+    public string Codigo { get; set; }
+    public string NomeGrupo { get; set; }
+  }
+}
