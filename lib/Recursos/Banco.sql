@@ -68,6 +68,7 @@ CREATE TABLE IF NOT EXISTS condicaovistoria (
   coditem integer NOT NULL,
   codigo integer NOT NULL,
   descricao varchar(200) NOT NULL,
+  resultado integer NOT NULL, -- CondicaoVistoria.EnResultado: 0 aprovado, 1 reprovado, 2 não se aplica
   PRIMARY KEY (codgrupo, coditem, codigo),
   FOREIGN KEY (codgrupo, coditem) REFERENCES itemvistoria (codgrupo, codigo)
 );
@@ -217,18 +218,18 @@ SELECT * FROM (VALUES
 ) v (codgrupo, codigo, descricao)
 WHERE NOT EXISTS (SELECT 1 FROM itemvistoria);
 
-INSERT INTO condicaovistoria (codgrupo, coditem, codigo, descricao)
+INSERT INTO condicaovistoria (codgrupo, coditem, codigo, descricao, resultado)
 SELECT * FROM (VALUES
-  (1, 1, 1, 'LEGÍVEL E CONFERE COM O DOCUMENTO'), (1, 1, 2, 'SEM SINAIS DE ADULTERAÇÃO'),
-  (1, 2, 1, 'PLACAS PRESENTES E LEGÍVEIS'), (1, 2, 2, 'LACRE ÍNTEGRO'),
-  (2, 1, 1, 'LEGÍVEL E CONFERE COM O DOCUMENTO'), (2, 1, 2, 'SEM SINAIS DE ADULTERAÇÃO'),
-  (2, 2, 1, 'SEM VAZAMENTOS'), (2, 2, 2, 'SILENCIADOR PRESENTE'),
-  (3, 1, 1, 'FUNCIONANDO'), (3, 1, 2, 'LENTES ÍNTEGRAS'),
-  (3, 2, 1, 'FUNCIONANDO'), (3, 2, 2, 'LENTES ÍNTEGRAS'),
-  (3, 3, 1, 'FUNCIONANDO'),
-  (4, 1, 1, 'SULCOS ACIMA DE 1,6 MM'), (4, 1, 2, 'SEM BOLHAS OU CORTES'),
-  (4, 2, 1, 'SEM TRINCAS OU EMPENOS')
-) v (codgrupo, coditem, codigo, descricao)
+  (1, 1, 1, 'LEGÍVEL E CONFERE COM O DOCUMENTO', 0), (1, 1, 2, 'COM SINAIS DE ADULTERAÇÃO', 1), (1, 1, 3, 'ILEGÍVEL OU DIVERGENTE', 1),
+  (1, 2, 1, 'PLACAS PRESENTES E LACRE ÍNTEGRO', 0), (1, 2, 2, 'PLACA OU LACRE AUSENTE', 1),
+  (2, 1, 1, 'LEGÍVEL E CONFERE COM O DOCUMENTO', 0), (2, 1, 2, 'COM SINAIS DE ADULTERAÇÃO', 1), (2, 1, 3, 'ILEGÍVEL OU DIVERGENTE', 1),
+  (2, 2, 1, 'SEM VAZAMENTOS', 0), (2, 2, 2, 'COM VAZAMENTOS', 1),
+  (3, 1, 1, 'FUNCIONANDO', 0), (3, 1, 2, 'INOPERANTE', 1),
+  (3, 2, 1, 'FUNCIONANDO', 0), (3, 2, 2, 'INOPERANTE', 1), (3, 2, 3, 'NÃO SE APLICA', 2),
+  (3, 3, 1, 'FUNCIONANDO', 0), (3, 3, 2, 'INOPERANTE', 1),
+  (4, 1, 1, 'SULCOS ACIMA DE 1,6 MM', 0), (4, 1, 2, 'SULCOS ABAIXO DE 1,6 MM', 1),
+  (4, 2, 1, 'SEM TRINCAS OU EMPENOS', 0), (4, 2, 2, 'COM TRINCAS OU EMPENOS', 1)
+) v (codgrupo, coditem, codigo, descricao, resultado)
 WHERE NOT EXISTS (SELECT 1 FROM condicaovistoria);
 -- Installation, organ and preferences
 CREATE TABLE IF NOT EXISTS programa (serial VARCHAR(60), codorgao INT);
@@ -241,3 +242,35 @@ CREATE TABLE IF NOT EXISTS parametro (anexarfotodianteiraocr BOOLEAN NOT NULL DE
 CREATE TABLE IF NOT EXISTS usuario (codigo SERIAL PRIMARY KEY, nome VARCHAR(100) NOT NULL, matricula VARCHAR(30), numerodenatran INT, biometria VARCHAR(200));
 CREATE TABLE IF NOT EXISTS ponto (codusuario INT NOT NULL, datahora TIMESTAMP NOT NULL);
 CREATE TABLE IF NOT EXISTS camera (codigo SERIAL PRIMARY KEY, nome VARCHAR(60) NOT NULL, ip VARCHAR(60) NOT NULL, porta INT NOT NULL);
+-- Movements (vehicles received), their photos, locally saved drafts, local copies of issued reports,
+-- customers, known addresses (CEP) and service orders.
+CREATE TABLE IF NOT EXISTS inspecaomovel (codigo SERIAL PRIMARY KEY, placa VARCHAR(7), chassi VARCHAR(21), renavam VARCHAR(11),
+  datahoracadastro TIMESTAMP NOT NULL, situacao INT NOT NULL DEFAULT 0, anexado BOOLEAN NOT NULL DEFAULT FALSE, impresso BOOLEAN NOT NULL DEFAULT FALSE,
+  insercaoemlote BOOLEAN NOT NULL DEFAULT FALSE, codtipoinspecaomovel INT NOT NULL DEFAULT 1, codigoinspecaomoveloriginal INT,
+  numerolaudo VARCHAR(10), digitolaudo INT);
+-- indice: 0 for the category photos, 1..15 for the extra photos (category 40).
+CREATE TABLE IF NOT EXISTS inspecaomovelfoto (codinspecaomovel INT NOT NULL REFERENCES inspecaomovel (codigo) ON DELETE CASCADE,
+  codcategoriafoto INT NOT NULL, indice INT NOT NULL DEFAULT 0, descricao VARCHAR(100), foto BYTEA NOT NULL,
+  PRIMARY KEY (codinspecaomovel, codcategoriafoto, indice));
+-- dados: the report's properties as XML (Inspecao.SalvarLocalmente); certificado: 0 ECV (SISCSV), 1 SCLV.
+CREATE TABLE IF NOT EXISTS inspecaorascunho (codinspecaomovel INT NOT NULL REFERENCES inspecaomovel (codigo) ON DELETE CASCADE,
+  certificado INT NOT NULL, datahora TIMESTAMP NOT NULL, dados TEXT NOT NULL, PRIMARY KEY (codinspecaomovel, certificado));
+CREATE TABLE IF NOT EXISTS laudolocal (certificado INT NOT NULL, numero VARCHAR(10) NOT NULL, digito INT NOT NULL, placa VARCHAR(7), chassi VARCHAR(21),
+  codinspecaomovel INT, datahoraemissao TIMESTAMP NOT NULL, cancelado BOOLEAN NOT NULL DEFAULT FALSE, dados TEXT NOT NULL, PRIMARY KEY (certificado, numero));
+CREATE INDEX IF NOT EXISTS laudolocal_placa ON laudolocal (placa);
+CREATE TABLE IF NOT EXISTS cliente (codigo SERIAL PRIMARY KEY, nome VARCHAR(100) NOT NULL, cpf VARCHAR(11), cnpj VARCHAR(14), cep VARCHAR(8),
+  endereco VARCHAR(200), bairro VARCHAR(100), telefone VARCHAR(20), email VARCHAR(200), codmunicipio INT);
+CREATE TABLE IF NOT EXISTS logradouro (cep VARCHAR(8) PRIMARY KEY, endereco VARCHAR(200) NOT NULL, bairro VARCHAR(100), codmunicipio INT);
+CREATE TABLE IF NOT EXISTS ordemservico (numero SERIAL PRIMARY KEY, placa VARCHAR(7) NOT NULL, data TIMESTAMP NOT NULL,
+  valor NUMERIC(10,2) NOT NULL DEFAULT 0, pago BOOLEAN NOT NULL DEFAULT FALSE, descricao VARCHAR(200));
+-- SCLV (Bahia): the DETRAN-BA fee of each service; a fee's value is the sum over its services (a service without a row costs nothing).
+CREATE TABLE IF NOT EXISTS taxaservico (
+  codservico integer PRIMARY KEY REFERENCES servico (codigo),
+  valor numeric(10,2) NOT NULL
+);
+
+INSERT INTO taxaservico (codservico, valor)
+SELECT * FROM (VALUES (1, 172.40), (2, 172.40), (3, 172.40), (4, 86.20), (5, 86.20)) v (codservico, valor)
+WHERE NOT EXISTS (SELECT 1 FROM taxaservico);
+-- Inspection lines of the ECV (FormCRUDLinhaInspecao)
+CREATE TABLE IF NOT EXISTS linhainspecao (codigo SERIAL PRIMARY KEY, descricao VARCHAR(100) NOT NULL);

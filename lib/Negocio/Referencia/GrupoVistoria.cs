@@ -16,7 +16,7 @@ namespace ZenvaTro.OIC.Negocio
       var grupos = new List<GrupoVistoria>();
       // One row per condition, ordered, so a new group or item starts where its code changes.
       Banco.Listar(
-        "SELECT g.codigo, g.descricao, i.codigo, i.descricao, c.codigo, c.descricao FROM grupovistoria g" +
+        "SELECT g.codigo, g.descricao, i.codigo, i.descricao, c.codigo, c.descricao, c.resultado FROM grupovistoria g" +
         " JOIN itemvistoria i ON i.codgrupo = g.codigo JOIN condicaovistoria c ON c.codgrupo = i.codgrupo AND c.coditem = i.codigo" +
         " WHERE g.codgrupoveiculo = @grupo AND g.codtipoinspecaomovel = @tipo ORDER BY g.codigo, i.codigo, c.codigo",
         l =>
@@ -26,7 +26,8 @@ namespace ZenvaTro.OIC.Negocio
           var itens = grupos[grupos.Count - 1].Itens;
           if (itens.Count == 0 || itens[itens.Count - 1].Codigo != l.GetInt32(2))
             itens.Add(new ItemVistoria { Codigo = l.GetInt32(2), Descricao = l.GetString(3) });
-          var condicao = new CondicaoVistoria { CodGrupo = l.GetInt32(0), CodItem = l.GetInt32(2), Codigo = l.GetInt32(4), Descricao = l.GetString(5) };
+          var condicao = new CondicaoVistoria { CodGrupo = l.GetInt32(0), CodItem = l.GetInt32(2), Codigo = l.GetInt32(4), Descricao = l.GetString(5),
+            Resultado = (CondicaoVistoria.EnResultado)l.GetInt32(6) };
           itens[itens.Count - 1].Condicoes.Add(condicao);
           return condicao;
         },

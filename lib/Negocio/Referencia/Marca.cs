@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using ZenvaTro.OIC.Dados;
 
 namespace ZenvaTro.OIC.Negocio
@@ -7,6 +8,11 @@ namespace ZenvaTro.OIC.Negocio
   {
     public string LocalChassi { get; set; }
     public string LocalMotor { get; set; }
+
+    public static List<Marca> BuscarTodos()
+    {
+      return Buscar<Marca>("marca");
+    }
 
     /// <summary>The make with this code, or null when it isn't known.</summary>
     public static Marca Buscar(int codigo)
