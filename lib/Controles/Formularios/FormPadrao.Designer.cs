@@ -1,12 +1,16 @@
+using System.Windows.Forms;
+using System.Drawing;
+using System.ComponentModel;
+
 namespace ZenvaTro.OIC.Controles.Formularios
 {
   partial class FormPadrao
   {
-    private System.ComponentModel.IContainer components = null;
-    protected System.Windows.Forms.ErrorProvider errorProvider1;
-    protected System.Windows.Forms.ToolTip toolTip2;
-    protected System.Windows.Forms.Label lblTitulo;
-    private System.Windows.Forms.Label lblAguarde;
+    private IContainer components = null;
+    protected ErrorProvider errorProvider1;
+    protected ToolTip toolTip2;
+    protected Label lblTitulo;
+    private Label lblAguarde;
 
     protected override void Dispose(bool disposing)
     {
@@ -17,34 +21,30 @@ namespace ZenvaTro.OIC.Controles.Formularios
 
     private void InitializeComponent()
     {
-      this.components = new System.ComponentModel.Container();
-      this.errorProvider1 = new System.Windows.Forms.ErrorProvider(this.components);
-      this.toolTip2 = new System.Windows.Forms.ToolTip(this.components);
-      this.lblTitulo = new System.Windows.Forms.Label();
-      this.lblAguarde = new System.Windows.Forms.Label();
-      ((System.ComponentModel.ISupportInitialize)(this.errorProvider1)).BeginInit();
-      this.SuspendLayout();
-      // errorProvider1
-      this.errorProvider1.ContainerControl = this;
-      // lblTitulo
-      this.lblTitulo.Dock = System.Windows.Forms.DockStyle.Top;
-      this.lblTitulo.Font = new System.Drawing.Font("Segoe UI", 14F, System.Drawing.FontStyle.Bold);
-      this.lblTitulo.Height = 40;
-      this.lblTitulo.Padding = new System.Windows.Forms.Padding(8, 0, 0, 0);
-      this.lblTitulo.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-      // lblAguarde
-      this.lblAguarde.BackColor = System.Drawing.Color.LightYellow;
-      this.lblAguarde.Dock = System.Windows.Forms.DockStyle.Bottom;
-      this.lblAguarde.Height = 24;
-      this.lblAguarde.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-      this.lblAguarde.Visible = false;
-      // FormPadrao
-      this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-      this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-      this.Controls.Add(this.lblTitulo);
-      this.Controls.Add(this.lblAguarde);
-      ((System.ComponentModel.ISupportInitialize)(this.errorProvider1)).EndInit();
-      this.ResumeLayout(false);
+      components = new Container();
+      errorProvider1 = new ErrorProvider(components);
+      toolTip2 = new ToolTip(components);
+      lblTitulo = new Label();
+      lblAguarde = new Label();
+      ((ISupportInitialize)(errorProvider1)).BeginInit();
+      SuspendLayout();
+      errorProvider1.ContainerControl = this;
+      lblTitulo.Dock = DockStyle.Top;
+      lblTitulo.Font = new Font("Segoe UI", 14F, FontStyle.Bold);
+      lblTitulo.Height = 40;
+      lblTitulo.Padding = new Padding(8, 0, 0, 0);
+      lblTitulo.TextAlign = ContentAlignment.MiddleLeft;
+      lblAguarde.BackColor = Color.LightYellow;
+      lblAguarde.Dock = DockStyle.Bottom;
+      lblAguarde.Height = 24;
+      lblAguarde.TextAlign = ContentAlignment.MiddleCenter;
+      lblAguarde.Visible = false;
+      AutoScaleDimensions = new SizeF(6F, 13F);
+      AutoScaleMode = AutoScaleMode.Font;
+      Controls.Add(lblTitulo);
+      Controls.Add(lblAguarde);
+      ((ISupportInitialize)(errorProvider1)).EndInit();
+      ResumeLayout(false);
     }
   }
 }

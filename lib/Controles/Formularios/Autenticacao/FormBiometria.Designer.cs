@@ -1,60 +1,57 @@
+using System.Windows.Forms;
+using System.Drawing;
+
 namespace ZenvaTro.OIC.Controles.Formularios.Autenticacao
 {
   partial class FormBiometria
   {
-    private System.Windows.Forms.FlowLayoutPanel pnlBiometria;
-    private System.Windows.Forms.Label lblMensagem;
-    private System.Windows.Forms.FlowLayoutPanel pnlBotoes;
-    private System.Windows.Forms.Button btnLer;
-    private System.Windows.Forms.Button btnFechar;
+    private FlowLayoutPanel pnlBiometria;
+    private Label lblMensagem;
+    private FlowLayoutPanel pnlBotoes;
+    private Button btnLer;
+    private Button btnFechar;
 
     private void InitializeComponent()
     {
-      this.pnlBiometria = new System.Windows.Forms.FlowLayoutPanel();
-      this.lblMensagem = new System.Windows.Forms.Label();
-      this.pnlBotoes = new System.Windows.Forms.FlowLayoutPanel();
-      this.btnLer = new System.Windows.Forms.Button();
-      this.btnFechar = new System.Windows.Forms.Button();
-      this.pnlBiometria.SuspendLayout();
-      this.pnlBotoes.SuspendLayout();
-      this.SuspendLayout();
-      // pnlBiometria
-      this.pnlBiometria.AutoSize = true;
-      this.pnlBiometria.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
-      this.pnlBiometria.Padding = new System.Windows.Forms.Padding(10);
-      this.pnlBiometria.Controls.Add(this.lblMensagem);
-      this.pnlBiometria.Controls.Add(this.pnlBotoes);
-      // lblMensagem
-      this.lblMensagem.AutoSize = true;
-      this.lblMensagem.Font = new System.Drawing.Font("Segoe UI", 11F);
-      this.lblMensagem.MinimumSize = new System.Drawing.Size(300, 40);
-      this.lblMensagem.Text = "Coloque o dedo no leitor biométrico.";
-      // pnlBotoes
-      this.pnlBotoes.AutoSize = true;
-      this.pnlBotoes.Controls.Add(this.btnLer);
-      this.pnlBotoes.Controls.Add(this.btnFechar);
-      // btnLer
-      this.btnLer.AutoSize = true;
-      this.btnLer.Text = "&Ler digital";
-      this.btnLer.Click += new System.EventHandler(this.btnLer_Click);
-      // btnFechar
-      this.btnFechar.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-      this.btnFechar.Text = "&Fechar";
-      // FormBiometria
-      this.AutoSize = true;
-      this.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-      this.CancelButton = this.btnFechar;
-      this.Controls.Add(this.pnlBiometria);
-      this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
-      this.MaximizeBox = false;
-      this.MinimizeBox = false;
-      this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-      this.Shown += new System.EventHandler(this.FormBiometria_Shown);
-      this.pnlBiometria.ResumeLayout(false);
-      this.pnlBiometria.PerformLayout();
-      this.pnlBotoes.ResumeLayout(false);
-      this.ResumeLayout(false);
-      this.PerformLayout();
+      pnlBiometria = new FlowLayoutPanel();
+      lblMensagem = new Label();
+      pnlBotoes = new FlowLayoutPanel();
+      btnLer = new Button();
+      btnFechar = new Button();
+      pnlBiometria.SuspendLayout();
+      pnlBotoes.SuspendLayout();
+      SuspendLayout();
+      pnlBiometria.AutoSize = true;
+      pnlBiometria.FlowDirection = FlowDirection.TopDown;
+      pnlBiometria.Padding = new Padding(10);
+      pnlBiometria.Controls.Add(lblMensagem);
+      pnlBiometria.Controls.Add(pnlBotoes);
+      lblMensagem.AutoSize = true;
+      lblMensagem.Font = new Font("Segoe UI", 11F);
+      lblMensagem.MinimumSize = new Size(300, 40);
+      lblMensagem.Text = "Coloque o dedo no leitor biométrico.";
+      pnlBotoes.AutoSize = true;
+      pnlBotoes.Controls.Add(btnLer);
+      pnlBotoes.Controls.Add(btnFechar);
+      btnLer.AutoSize = true;
+      btnLer.Text = "&Ler digital";
+      btnLer.Click += btnLer_Click;
+      btnFechar.DialogResult = DialogResult.Cancel;
+      btnFechar.Text = "&Fechar";
+      AutoSize = true;
+      AutoSizeMode = AutoSizeMode.GrowAndShrink;
+      CancelButton = btnFechar;
+      Controls.Add(pnlBiometria);
+      FormBorderStyle = FormBorderStyle.FixedDialog;
+      MaximizeBox = false;
+      MinimizeBox = false;
+      StartPosition = FormStartPosition.CenterScreen;
+      Shown += FormBiometria_Shown;
+      pnlBiometria.ResumeLayout(false);
+      pnlBiometria.PerformLayout();
+      pnlBotoes.ResumeLayout(false);
+      ResumeLayout(false);
+      PerformLayout();
     }
   }
 }

@@ -1,72 +1,69 @@
+using System.Windows.Forms;
+
 namespace ZenvaTro.OIC.Controles.Formularios.Autenticacao
 {
   partial class FormSenhaPortal
   {
-    private System.Windows.Forms.FlowLayoutPanel pnlLogin;
-    private System.Windows.Forms.Label lblUsuario;
-    private System.Windows.Forms.TextBox txtUsuario;
-    private System.Windows.Forms.Label lblSenha;
-    private System.Windows.Forms.TextBox txtSenha;
-    private System.Windows.Forms.FlowLayoutPanel pnlBotoes;
-    private System.Windows.Forms.Button btnEntrar;
-    private System.Windows.Forms.Button btnCancelar;
+    private FlowLayoutPanel pnlLogin;
+    private Label lblUsuario;
+    private TextBox txtUsuario;
+    private Label lblSenha;
+    private TextBox txtSenha;
+    private FlowLayoutPanel pnlBotoes;
+    private Button btnEntrar;
+    private Button btnCancelar;
 
     private void InitializeComponent()
     {
-      this.pnlLogin = new System.Windows.Forms.FlowLayoutPanel();
-      this.lblUsuario = new System.Windows.Forms.Label();
-      this.txtUsuario = new System.Windows.Forms.TextBox();
-      this.lblSenha = new System.Windows.Forms.Label();
-      this.txtSenha = new System.Windows.Forms.TextBox();
-      this.pnlBotoes = new System.Windows.Forms.FlowLayoutPanel();
-      this.btnEntrar = new System.Windows.Forms.Button();
-      this.btnCancelar = new System.Windows.Forms.Button();
-      this.pnlLogin.SuspendLayout();
-      this.pnlBotoes.SuspendLayout();
-      this.SuspendLayout();
-      // pnlLogin
-      this.pnlLogin.AutoSize = true;
-      this.pnlLogin.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
-      this.pnlLogin.Padding = new System.Windows.Forms.Padding(10);
-      this.pnlLogin.Controls.Add(this.lblUsuario);
-      this.pnlLogin.Controls.Add(this.txtUsuario);
-      this.pnlLogin.Controls.Add(this.lblSenha);
-      this.pnlLogin.Controls.Add(this.txtSenha);
-      this.pnlLogin.Controls.Add(this.pnlBotoes);
+      pnlLogin = new FlowLayoutPanel();
+      lblUsuario = new Label();
+      txtUsuario = new TextBox();
+      lblSenha = new Label();
+      txtSenha = new TextBox();
+      pnlBotoes = new FlowLayoutPanel();
+      btnEntrar = new Button();
+      btnCancelar = new Button();
+      pnlLogin.SuspendLayout();
+      pnlBotoes.SuspendLayout();
+      SuspendLayout();
+      pnlLogin.AutoSize = true;
+      pnlLogin.FlowDirection = FlowDirection.TopDown;
+      pnlLogin.Padding = new Padding(10);
+      pnlLogin.Controls.Add(lblUsuario);
+      pnlLogin.Controls.Add(txtUsuario);
+      pnlLogin.Controls.Add(lblSenha);
+      pnlLogin.Controls.Add(txtSenha);
+      pnlLogin.Controls.Add(pnlBotoes);
       // lblUsuario, txtUsuario, lblSenha, txtSenha
-      this.lblUsuario.AutoSize = true;
-      this.lblUsuario.Text = "Usuário:";
-      this.txtUsuario.Width = 240;
-      this.lblSenha.AutoSize = true;
-      this.lblSenha.Text = "Senha:";
-      this.txtSenha.UseSystemPasswordChar = true;
-      this.txtSenha.Width = 240;
-      // pnlBotoes
-      this.pnlBotoes.AutoSize = true;
-      this.pnlBotoes.Controls.Add(this.btnEntrar);
-      this.pnlBotoes.Controls.Add(this.btnCancelar);
-      // btnEntrar
-      this.btnEntrar.Text = "&Entrar";
-      this.btnEntrar.Click += new System.EventHandler(this.btnEntrar_Click);
-      // btnCancelar
-      this.btnCancelar.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-      this.btnCancelar.Text = "Cancelar";
-      // FormSenhaPortal
-      this.AcceptButton = this.btnEntrar;
-      this.AutoSize = true;
-      this.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-      this.CancelButton = this.btnCancelar;
-      this.Controls.Add(this.pnlLogin);
-      this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
-      this.MaximizeBox = false;
-      this.MinimizeBox = false;
-      this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-      this.Text = "Acesso ao sistema";
-      this.pnlLogin.ResumeLayout(false);
-      this.pnlLogin.PerformLayout();
-      this.pnlBotoes.ResumeLayout(false);
-      this.ResumeLayout(false);
-      this.PerformLayout();
+      lblUsuario.AutoSize = true;
+      lblUsuario.Text = "Usuário:";
+      txtUsuario.Width = 240;
+      lblSenha.AutoSize = true;
+      lblSenha.Text = "Senha:";
+      txtSenha.UseSystemPasswordChar = true;
+      txtSenha.Width = 240;
+      pnlBotoes.AutoSize = true;
+      pnlBotoes.Controls.Add(btnEntrar);
+      pnlBotoes.Controls.Add(btnCancelar);
+      btnEntrar.Text = "&Entrar";
+      btnEntrar.Click += btnEntrar_Click;
+      btnCancelar.DialogResult = DialogResult.Cancel;
+      btnCancelar.Text = "Cancelar";
+      AcceptButton = btnEntrar;
+      AutoSize = true;
+      AutoSizeMode = AutoSizeMode.GrowAndShrink;
+      CancelButton = btnCancelar;
+      Controls.Add(pnlLogin);
+      FormBorderStyle = FormBorderStyle.FixedDialog;
+      MaximizeBox = false;
+      MinimizeBox = false;
+      StartPosition = FormStartPosition.CenterScreen;
+      Text = "Acesso ao sistema";
+      pnlLogin.ResumeLayout(false);
+      pnlLogin.PerformLayout();
+      pnlBotoes.ResumeLayout(false);
+      ResumeLayout(false);
+      PerformLayout();
     }
   }
 }

@@ -1,64 +1,59 @@
+using System.Windows.Forms;
+
 namespace ZenvaTro.OIC.Controles.Formularios.Autenticacao
 {
   partial class FormSenhaUGC
   {
-    private System.Windows.Forms.FlowLayoutPanel pnlSenha;
-    private System.Windows.Forms.Label lblSenha;
-    protected System.Windows.Forms.TextBox txtSenha;
-    private System.Windows.Forms.FlowLayoutPanel pnlBotoes;
-    protected System.Windows.Forms.Button btnOk;
-    private System.Windows.Forms.Button btnCancelar;
+    private FlowLayoutPanel pnlSenha;
+    private Label lblSenha;
+    protected TextBox txtSenha;
+    private FlowLayoutPanel pnlBotoes;
+    protected Button btnOk;
+    private Button btnCancelar;
 
     private void InitializeComponent()
     {
-      this.pnlSenha = new System.Windows.Forms.FlowLayoutPanel();
-      this.lblSenha = new System.Windows.Forms.Label();
-      this.txtSenha = new System.Windows.Forms.TextBox();
-      this.pnlBotoes = new System.Windows.Forms.FlowLayoutPanel();
-      this.btnOk = new System.Windows.Forms.Button();
-      this.btnCancelar = new System.Windows.Forms.Button();
-      this.pnlSenha.SuspendLayout();
-      this.pnlBotoes.SuspendLayout();
-      this.SuspendLayout();
-      // pnlSenha
-      this.pnlSenha.AutoSize = true;
-      this.pnlSenha.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
-      this.pnlSenha.Padding = new System.Windows.Forms.Padding(10);
-      this.pnlSenha.Controls.Add(this.lblSenha);
-      this.pnlSenha.Controls.Add(this.txtSenha);
-      this.pnlSenha.Controls.Add(this.pnlBotoes);
-      // lblSenha
-      this.lblSenha.AutoSize = true;
-      this.lblSenha.Text = "Informe a senha de suporte:";
-      // txtSenha
-      this.txtSenha.UseSystemPasswordChar = true;
-      this.txtSenha.Width = 240;
-      // pnlBotoes
-      this.pnlBotoes.AutoSize = true;
-      this.pnlBotoes.Controls.Add(this.btnOk);
-      this.pnlBotoes.Controls.Add(this.btnCancelar);
-      // btnOk
-      this.btnOk.Text = "OK";
-      this.btnOk.Click += new System.EventHandler(this.btnOk_Click);
-      // btnCancelar
-      this.btnCancelar.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-      this.btnCancelar.Text = "Cancelar";
-      // FormSenhaUGC
-      this.AcceptButton = this.btnOk;
-      this.AutoSize = true;
-      this.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-      this.CancelButton = this.btnCancelar;
-      this.Controls.Add(this.pnlSenha);
-      this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
-      this.MaximizeBox = false;
-      this.MinimizeBox = false;
-      this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-      this.Text = "Senha de suporte";
-      this.pnlSenha.ResumeLayout(false);
-      this.pnlSenha.PerformLayout();
-      this.pnlBotoes.ResumeLayout(false);
-      this.ResumeLayout(false);
-      this.PerformLayout();
+      pnlSenha = new FlowLayoutPanel();
+      lblSenha = new Label();
+      txtSenha = new TextBox();
+      pnlBotoes = new FlowLayoutPanel();
+      btnOk = new Button();
+      btnCancelar = new Button();
+      pnlSenha.SuspendLayout();
+      pnlBotoes.SuspendLayout();
+      SuspendLayout();
+      pnlSenha.AutoSize = true;
+      pnlSenha.FlowDirection = FlowDirection.TopDown;
+      pnlSenha.Padding = new Padding(10);
+      pnlSenha.Controls.Add(lblSenha);
+      pnlSenha.Controls.Add(txtSenha);
+      pnlSenha.Controls.Add(pnlBotoes);
+      lblSenha.AutoSize = true;
+      lblSenha.Text = "Informe a senha de suporte:";
+      txtSenha.UseSystemPasswordChar = true;
+      txtSenha.Width = 240;
+      pnlBotoes.AutoSize = true;
+      pnlBotoes.Controls.Add(btnOk);
+      pnlBotoes.Controls.Add(btnCancelar);
+      btnOk.Text = "OK";
+      btnOk.Click += btnOk_Click;
+      btnCancelar.DialogResult = DialogResult.Cancel;
+      btnCancelar.Text = "Cancelar";
+      AcceptButton = btnOk;
+      AutoSize = true;
+      AutoSizeMode = AutoSizeMode.GrowAndShrink;
+      CancelButton = btnCancelar;
+      Controls.Add(pnlSenha);
+      FormBorderStyle = FormBorderStyle.FixedDialog;
+      MaximizeBox = false;
+      MinimizeBox = false;
+      StartPosition = FormStartPosition.CenterScreen;
+      Text = "Senha de suporte";
+      pnlSenha.ResumeLayout(false);
+      pnlSenha.PerformLayout();
+      pnlBotoes.ResumeLayout(false);
+      ResumeLayout(false);
+      PerformLayout();
     }
   }
 }

@@ -1,183 +1,128 @@
+using System.Windows.Forms;
+
 namespace ZenvaTro.OIC.Controles.Formularios.Configuracoes
 {
   partial class FormImpressaoDigital
   {
-    private System.Windows.Forms.TableLayoutPanel tabela;
-    private System.Windows.Forms.Label lblUsuario;
-    private System.Windows.Forms.FlowLayoutPanel pnlUsuario;
-    private System.Windows.Forms.ComboBox cmbUsuario;
-    private System.Windows.Forms.Button btnNovo;
-    private System.Windows.Forms.Label lblNome;
-    private System.Windows.Forms.TextBox txtNome;
-    private System.Windows.Forms.Label lblMatricula;
-    private System.Windows.Forms.TextBox txtMatricula;
-    private System.Windows.Forms.Label lblNumeroDENATRAN;
-    private System.Windows.Forms.TextBox txtNumeroDENATRAN;
-    private System.Windows.Forms.Label lblTituloDigital;
-    private System.Windows.Forms.FlowLayoutPanel pnlDigital;
-    private System.Windows.Forms.Label lblDigital;
-    private System.Windows.Forms.Button btnLerDigital;
-    private System.Windows.Forms.FlowLayoutPanel pnlBotoes;
-    private System.Windows.Forms.Button btnSalvar;
-    private System.Windows.Forms.Button btnFechar;
+    private TableLayoutPanel tabela;
+    private Label lblUsuario;
+    private FlowLayoutPanel pnlUsuario;
+    private ComboBox cmbUsuario;
+    private Button btnNovo;
+    private Label lblNome;
+    private TextBox txtNome;
+    private Label lblMatricula;
+    private TextBox txtMatricula;
+    private Label lblNumeroDENATRAN;
+    private TextBox txtNumeroDENATRAN;
+    private Label lblTituloDigital;
+    private FlowLayoutPanel pnlDigital;
+    private Label lblDigital;
+    private Button btnLerDigital;
+    private FlowLayoutPanel pnlBotoes;
+    private Button btnSalvar;
+    private Button btnFechar;
 
     private void InitializeComponent()
     {
-      this.tabela = new System.Windows.Forms.TableLayoutPanel();
-      this.lblUsuario = new System.Windows.Forms.Label();
-      this.pnlUsuario = new System.Windows.Forms.FlowLayoutPanel();
-      this.cmbUsuario = new System.Windows.Forms.ComboBox();
-      this.btnNovo = new System.Windows.Forms.Button();
-      this.lblNome = new System.Windows.Forms.Label();
-      this.txtNome = new System.Windows.Forms.TextBox();
-      this.lblMatricula = new System.Windows.Forms.Label();
-      this.txtMatricula = new System.Windows.Forms.TextBox();
-      this.lblNumeroDENATRAN = new System.Windows.Forms.Label();
-      this.txtNumeroDENATRAN = new System.Windows.Forms.TextBox();
-      this.lblTituloDigital = new System.Windows.Forms.Label();
-      this.pnlDigital = new System.Windows.Forms.FlowLayoutPanel();
-      this.lblDigital = new System.Windows.Forms.Label();
-      this.btnLerDigital = new System.Windows.Forms.Button();
-      this.pnlBotoes = new System.Windows.Forms.FlowLayoutPanel();
-      this.btnSalvar = new System.Windows.Forms.Button();
-      this.btnFechar = new System.Windows.Forms.Button();
-      this.tabela.SuspendLayout();
-      this.pnlUsuario.SuspendLayout();
-      this.pnlDigital.SuspendLayout();
-      this.pnlBotoes.SuspendLayout();
-      this.SuspendLayout();
-      // 
-      // tabela
-      // 
-      this.tabela.AutoSize = true;
-      this.tabela.ColumnCount = 2;
-      this.tabela.Padding = new System.Windows.Forms.Padding(10);
-      this.tabela.Controls.Add(this.lblUsuario, 0, 0);
-      this.tabela.Controls.Add(this.pnlUsuario, 1, 0);
-      this.tabela.Controls.Add(this.lblNome, 0, 1);
-      this.tabela.Controls.Add(this.txtNome, 1, 1);
-      this.tabela.Controls.Add(this.lblMatricula, 0, 2);
-      this.tabela.Controls.Add(this.txtMatricula, 1, 2);
-      this.tabela.Controls.Add(this.lblNumeroDENATRAN, 0, 3);
-      this.tabela.Controls.Add(this.txtNumeroDENATRAN, 1, 3);
-      this.tabela.Controls.Add(this.lblTituloDigital, 0, 4);
-      this.tabela.Controls.Add(this.pnlDigital, 1, 4);
-      this.tabela.Controls.Add(this.pnlBotoes, 1, 5);
-      // 
-      // lblUsuario
-      // 
-      this.lblUsuario.Anchor = System.Windows.Forms.AnchorStyles.Left;
-      this.lblUsuario.AutoSize = true;
-      this.lblUsuario.Text = "Vistoriador:";
-      // 
-      // pnlUsuario
-      // 
-      this.pnlUsuario.AutoSize = true;
-      this.pnlUsuario.WrapContents = false;
-      this.pnlUsuario.Controls.Add(this.cmbUsuario);
-      this.pnlUsuario.Controls.Add(this.btnNovo);
-      // 
-      // cmbUsuario
-      // 
-      this.cmbUsuario.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-      this.cmbUsuario.Width = 220;
-      this.cmbUsuario.SelectedIndexChanged += new System.EventHandler(this.cmbUsuario_SelectedIndexChanged);
-      // 
-      // btnNovo
-      // 
-      this.btnNovo.Text = "&Novo";
-      this.btnNovo.Click += new System.EventHandler(this.btnNovo_Click);
-      // 
-      // lblNome
-      // 
-      this.lblNome.Anchor = System.Windows.Forms.AnchorStyles.Left;
-      this.lblNome.AutoSize = true;
-      this.lblNome.Text = "* Nome:";
-      // 
-      // txtNome
-      // 
-      this.txtNome.Dock = System.Windows.Forms.DockStyle.Fill;
-      this.txtNome.MaxLength = 100;
-      // 
-      // lblMatricula
-      // 
-      this.lblMatricula.Anchor = System.Windows.Forms.AnchorStyles.Left;
-      this.lblMatricula.AutoSize = true;
-      this.lblMatricula.Text = "Matrícula:";
-      // 
-      // txtMatricula
-      // 
-      this.txtMatricula.MaxLength = 30;
-      // 
-      // lblNumeroDENATRAN
-      // 
-      this.lblNumeroDENATRAN.Anchor = System.Windows.Forms.AnchorStyles.Left;
-      this.lblNumeroDENATRAN.AutoSize = true;
-      this.lblNumeroDENATRAN.Text = "Número DENATRAN:";
-      // 
-      // txtNumeroDENATRAN
-      // 
-      this.txtNumeroDENATRAN.MaxLength = 9;
-      // 
-      // lblTituloDigital
-      // 
-      this.lblTituloDigital.Anchor = System.Windows.Forms.AnchorStyles.Left;
-      this.lblTituloDigital.AutoSize = true;
-      this.lblTituloDigital.Text = "* Digital:";
-      // 
-      // pnlDigital
-      // 
-      this.pnlDigital.AutoSize = true;
-      this.pnlDigital.WrapContents = false;
-      this.pnlDigital.Controls.Add(this.btnLerDigital);
-      this.pnlDigital.Controls.Add(this.lblDigital);
-      // 
-      // lblDigital
-      // 
-      this.lblDigital.Anchor = System.Windows.Forms.AnchorStyles.Left;
-      this.lblDigital.AutoSize = true;
-      // 
-      // btnLerDigital
-      // 
-      this.btnLerDigital.AutoSize = true;
-      this.btnLerDigital.Text = "&Ler digital";
-      this.btnLerDigital.Click += new System.EventHandler(this.btnLerDigital_Click);
-      // 
-      // pnlBotoes
-      // 
-      this.pnlBotoes.AutoSize = true;
-      this.pnlBotoes.Controls.Add(this.btnSalvar);
-      this.pnlBotoes.Controls.Add(this.btnFechar);
-      // 
-      // btnSalvar
-      // 
-      this.btnSalvar.Text = "&Salvar";
-      this.btnSalvar.Click += new System.EventHandler(this.btnSalvar_Click);
-      // 
-      // btnFechar
-      // 
-      this.btnFechar.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-      this.btnFechar.Text = "Fechar";
-      // 
-      // FormImpressaoDigital
-      // 
-      this.AutoSize = true;
-      this.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-      this.CancelButton = this.btnFechar;
-      this.Controls.Add(this.tabela);
-      this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
-      this.MaximizeBox = false;
-      this.MinimizeBox = false;
-      this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-      this.Text = "Impressões digitais";
-      this.tabela.ResumeLayout(false);
-      this.tabela.PerformLayout();
-      this.pnlUsuario.ResumeLayout(false);
-      this.pnlDigital.ResumeLayout(false);
-      this.pnlDigital.PerformLayout();
-      this.pnlBotoes.ResumeLayout(false);
-      this.ResumeLayout(false);
-      this.PerformLayout();
+      tabela = new TableLayoutPanel();
+      lblUsuario = new Label();
+      pnlUsuario = new FlowLayoutPanel();
+      cmbUsuario = new ComboBox();
+      btnNovo = new Button();
+      lblNome = new Label();
+      txtNome = new TextBox();
+      lblMatricula = new Label();
+      txtMatricula = new TextBox();
+      lblNumeroDENATRAN = new Label();
+      txtNumeroDENATRAN = new TextBox();
+      lblTituloDigital = new Label();
+      pnlDigital = new FlowLayoutPanel();
+      lblDigital = new Label();
+      btnLerDigital = new Button();
+      pnlBotoes = new FlowLayoutPanel();
+      btnSalvar = new Button();
+      btnFechar = new Button();
+      tabela.SuspendLayout();
+      pnlUsuario.SuspendLayout();
+      pnlDigital.SuspendLayout();
+      pnlBotoes.SuspendLayout();
+      SuspendLayout();
+      tabela.AutoSize = true;
+      tabela.ColumnCount = 2;
+      tabela.Padding = new Padding(10);
+      tabela.Controls.Add(lblUsuario, 0, 0);
+      tabela.Controls.Add(pnlUsuario, 1, 0);
+      tabela.Controls.Add(lblNome, 0, 1);
+      tabela.Controls.Add(txtNome, 1, 1);
+      tabela.Controls.Add(lblMatricula, 0, 2);
+      tabela.Controls.Add(txtMatricula, 1, 2);
+      tabela.Controls.Add(lblNumeroDENATRAN, 0, 3);
+      tabela.Controls.Add(txtNumeroDENATRAN, 1, 3);
+      tabela.Controls.Add(lblTituloDigital, 0, 4);
+      tabela.Controls.Add(pnlDigital, 1, 4);
+      tabela.Controls.Add(pnlBotoes, 1, 5);
+      lblUsuario.Anchor = AnchorStyles.Left;
+      lblUsuario.AutoSize = true;
+      lblUsuario.Text = "Vistoriador:";
+      pnlUsuario.AutoSize = true;
+      pnlUsuario.WrapContents = false;
+      pnlUsuario.Controls.Add(cmbUsuario);
+      pnlUsuario.Controls.Add(btnNovo);
+      cmbUsuario.DropDownStyle = ComboBoxStyle.DropDownList;
+      cmbUsuario.Width = 220;
+      cmbUsuario.SelectedIndexChanged += cmbUsuario_SelectedIndexChanged;
+      btnNovo.Text = "&Novo";
+      btnNovo.Click += btnNovo_Click;
+      lblNome.Anchor = AnchorStyles.Left;
+      lblNome.AutoSize = true;
+      lblNome.Text = "* Nome:";
+      txtNome.Dock = DockStyle.Fill;
+      txtNome.MaxLength = 100;
+      lblMatricula.Anchor = AnchorStyles.Left;
+      lblMatricula.AutoSize = true;
+      lblMatricula.Text = "Matrícula:";
+      txtMatricula.MaxLength = 30;
+      lblNumeroDENATRAN.Anchor = AnchorStyles.Left;
+      lblNumeroDENATRAN.AutoSize = true;
+      lblNumeroDENATRAN.Text = "Número DENATRAN:";
+      txtNumeroDENATRAN.MaxLength = 9;
+      lblTituloDigital.Anchor = AnchorStyles.Left;
+      lblTituloDigital.AutoSize = true;
+      lblTituloDigital.Text = "* Digital:";
+      pnlDigital.AutoSize = true;
+      pnlDigital.WrapContents = false;
+      pnlDigital.Controls.Add(btnLerDigital);
+      pnlDigital.Controls.Add(lblDigital);
+      lblDigital.Anchor = AnchorStyles.Left;
+      lblDigital.AutoSize = true;
+      btnLerDigital.AutoSize = true;
+      btnLerDigital.Text = "&Ler digital";
+      btnLerDigital.Click += btnLerDigital_Click;
+      pnlBotoes.AutoSize = true;
+      pnlBotoes.Controls.Add(btnSalvar);
+      pnlBotoes.Controls.Add(btnFechar);
+      btnSalvar.Text = "&Salvar";
+      btnSalvar.Click += btnSalvar_Click;
+      btnFechar.DialogResult = DialogResult.Cancel;
+      btnFechar.Text = "Fechar";
+      AutoSize = true;
+      AutoSizeMode = AutoSizeMode.GrowAndShrink;
+      CancelButton = btnFechar;
+      Controls.Add(tabela);
+      FormBorderStyle = FormBorderStyle.FixedDialog;
+      MaximizeBox = false;
+      MinimizeBox = false;
+      StartPosition = FormStartPosition.CenterParent;
+      Text = "Impressões digitais";
+      tabela.ResumeLayout(false);
+      tabela.PerformLayout();
+      pnlUsuario.ResumeLayout(false);
+      pnlDigital.ResumeLayout(false);
+      pnlDigital.PerformLayout();
+      pnlBotoes.ResumeLayout(false);
+      ResumeLayout(false);
+      PerformLayout();
     }
   }
 }

@@ -16,70 +16,70 @@ namespace ZenvaTro.OIC.Controles.Formularios
 
     private void InitializeComponent()
     {
-      this.tlpCampos = new TableLayoutPanel();
-      this.lblMotivo = new Label();
-      this.cmbMotivo = new ComboBox();
-      this.lblObservacao = new Label();
-      this.txtObservacao = new TextBox();
-      this.pnlBotoes = new FlowLayoutPanel();
-      this.btnOk = new Button();
-      this.btnCancelar = new Button();
-      this.tlpCampos.SuspendLayout();
-      this.pnlBotoes.SuspendLayout();
-      this.SuspendLayout();
+      tlpCampos = new TableLayoutPanel();
+      lblMotivo = new Label();
+      cmbMotivo = new ComboBox();
+      lblObservacao = new Label();
+      txtObservacao = new TextBox();
+      pnlBotoes = new FlowLayoutPanel();
+      btnOk = new Button();
+      btnCancelar = new Button();
+      tlpCampos.SuspendLayout();
+      pnlBotoes.SuspendLayout();
+      SuspendLayout();
 
-      this.tlpCampos.ColumnCount = 2;
-      this.tlpCampos.ColumnStyles.Add(new ColumnStyle());
-      this.tlpCampos.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
-      this.tlpCampos.RowStyles.Add(new RowStyle());
-      this.tlpCampos.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
-      this.tlpCampos.Controls.Add(this.lblMotivo, 0, 0);
-      this.tlpCampos.Controls.Add(this.cmbMotivo, 1, 0);
-      this.tlpCampos.Controls.Add(this.lblObservacao, 0, 1);
-      this.tlpCampos.Controls.Add(this.txtObservacao, 1, 1);
-      this.tlpCampos.Dock = DockStyle.Fill;
-      this.tlpCampos.Padding = new Padding(8);
+      tlpCampos.ColumnCount = 2;
+      tlpCampos.ColumnStyles.Add(new ColumnStyle());
+      tlpCampos.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
+      tlpCampos.RowStyles.Add(new RowStyle());
+      tlpCampos.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
+      tlpCampos.Controls.Add(lblMotivo, 0, 0);
+      tlpCampos.Controls.Add(cmbMotivo, 1, 0);
+      tlpCampos.Controls.Add(lblObservacao, 0, 1);
+      tlpCampos.Controls.Add(txtObservacao, 1, 1);
+      tlpCampos.Dock = DockStyle.Fill;
+      tlpCampos.Padding = new Padding(8);
 
-      this.lblMotivo.AutoSize = true;
-      this.lblMotivo.Text = "Motivo:";
+      lblMotivo.AutoSize = true;
+      lblMotivo.Text = "Motivo:";
 
-      this.cmbMotivo.Dock = DockStyle.Fill;
-      this.cmbMotivo.DropDownStyle = ComboBoxStyle.DropDownList;
-      this.cmbMotivo.Items.AddRange(new object[] { "Erro de digitação", "Outros" });
+      cmbMotivo.Dock = DockStyle.Fill;
+      cmbMotivo.DropDownStyle = ComboBoxStyle.DropDownList;
+      cmbMotivo.Items.AddRange(new object[] { "Erro de digitação", "Outros" });
 
-      this.lblObservacao.AutoSize = true;
-      this.lblObservacao.Text = "Observação:";
+      lblObservacao.AutoSize = true;
+      lblObservacao.Text = "Observação:";
 
-      this.txtObservacao.Dock = DockStyle.Fill;
-      this.txtObservacao.MaxLength = 500;
-      this.txtObservacao.Multiline = true;
+      txtObservacao.Dock = DockStyle.Fill;
+      txtObservacao.MaxLength = 500;
+      txtObservacao.Multiline = true;
 
-      this.pnlBotoes.AutoSize = true;
-      this.pnlBotoes.Controls.Add(this.btnCancelar);
-      this.pnlBotoes.Controls.Add(this.btnOk);
-      this.pnlBotoes.Dock = DockStyle.Bottom;
-      this.pnlBotoes.FlowDirection = FlowDirection.RightToLeft;
+      pnlBotoes.AutoSize = true;
+      pnlBotoes.Controls.Add(btnCancelar);
+      pnlBotoes.Controls.Add(btnOk);
+      pnlBotoes.Dock = DockStyle.Bottom;
+      pnlBotoes.FlowDirection = FlowDirection.RightToLeft;
 
-      this.btnOk.Text = "OK";
-      this.btnOk.Click += this.btnOk_Click;
+      btnOk.Text = "OK";
+      btnOk.Click += btnOk_Click;
 
-      this.btnCancelar.DialogResult = DialogResult.Cancel;
-      this.btnCancelar.Text = "Cancelar";
+      btnCancelar.DialogResult = DialogResult.Cancel;
+      btnCancelar.Text = "Cancelar";
 
-      this.CancelButton = this.btnCancelar;
-      this.ClientSize = new Size(420, 200);
-      this.Controls.Add(this.tlpCampos);
-      this.Controls.Add(this.pnlBotoes);
-      this.FormBorderStyle = FormBorderStyle.FixedDialog;
-      this.MaximizeBox = false;
-      this.MinimizeBox = false;
-      this.StartPosition = FormStartPosition.CenterParent;
-      this.Text = "Cancelar laudo";
+      CancelButton = btnCancelar;
+      ClientSize = new Size(420, 200);
+      Controls.Add(tlpCampos);
+      Controls.Add(pnlBotoes);
+      FormBorderStyle = FormBorderStyle.FixedDialog;
+      MaximizeBox = false;
+      MinimizeBox = false;
+      StartPosition = FormStartPosition.CenterParent;
+      Text = "Cancelar laudo";
 
-      this.tlpCampos.ResumeLayout(false);
-      this.tlpCampos.PerformLayout();
-      this.pnlBotoes.ResumeLayout(false);
-      this.ResumeLayout(false);
+      tlpCampos.ResumeLayout(false);
+      tlpCampos.PerformLayout();
+      pnlBotoes.ResumeLayout(false);
+      ResumeLayout(false);
     }
   }
 }

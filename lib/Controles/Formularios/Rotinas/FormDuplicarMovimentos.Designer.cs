@@ -4,9 +4,9 @@ namespace ZenvaTro.OIC.Controles.Formularios.Rotinas
   {
     private void InitializeComponent()
     {
-      this.btnConfirmar.Text = "&Duplicar";
-      this.lblTitulo.Text = "Escolha o movimento a duplicar";
-      this.Text = "Duplicar Movimentos";
+      btnConfirmar.Text = "&Duplicar";
+      lblTitulo.Text = "Escolha o movimento a duplicar";
+      Text = "Duplicar Movimentos";
     }
   }
 }

@@ -4,9 +4,9 @@ namespace ZenvaTro.OIC.Controles.Formularios.Rotinas
   {
     private void InitializeComponent()
     {
-      this.btnConfirmar.Text = "&Excluir";
-      this.lblTitulo.Text = "Marque os movimentos a excluir";
-      this.Text = "Excluir Movimentos";
+      btnConfirmar.Text = "&Excluir";
+      lblTitulo.Text = "Marque os movimentos a excluir";
+      Text = "Excluir Movimentos";
     }
   }
 }

@@ -4,8 +4,8 @@ namespace ZenvaTro.OIC.Controles.Formularios.Rotinas
   {
     private void InitializeComponent()
     {
-      this.lblTitulo.Text = "Recepcionar Veículo - SCLV";
-      this.Text = "Recepcionar Veículo";
+      lblTitulo.Text = "Recepcionar Veículo - SCLV";
+      Text = "Recepcionar Veículo";
     }
   }
 }

@@ -4,9 +4,9 @@ namespace ZenvaTro.OIC.Controles.Formularios.Rotinas
   {
     private void InitializeComponent()
     {
-      this.btnConfirmar.Text = "&Recuperar";
-      this.lblTitulo.Text = "Escolha o movimento a recuperar";
-      this.Text = "Recuperar Movimentos";
+      btnConfirmar.Text = "&Recuperar";
+      lblTitulo.Text = "Escolha o movimento a recuperar";
+      Text = "Recuperar Movimentos";
     }
   }
 }

@@ -25,121 +25,121 @@ namespace ZenvaTro.OIC.Controles.Formularios.Consultas
 
     private void InitializeComponent()
     {
-      this.tlpFiltro = new TableLayoutPanel();
-      this.lblNome = new Label();
-      this.txtNome = new TextBox();
-      this.lblCPF = new Label();
-      this.txtCPF = new TextBox();
-      this.lblCNPJ = new Label();
-      this.txtCNPJ = new TextBox();
-      this.btnPesquisar = new Button();
-      this.gridClientes = new DataGridView();
-      this.colNome = new DataGridViewTextBoxColumn();
-      this.colCPF = new DataGridViewTextBoxColumn();
-      this.colCNPJ = new DataGridViewTextBoxColumn();
-      this.colMunicipio = new DataGridViewTextBoxColumn();
-      this.pnlBotoes = new FlowLayoutPanel();
-      this.btnCancelar = new Button();
-      this.btnSelecionar = new Button();
-      this.tlpFiltro.SuspendLayout();
-      ((ISupportInitialize)(this.gridClientes)).BeginInit();
-      this.pnlBotoes.SuspendLayout();
-      this.SuspendLayout();
+      tlpFiltro = new TableLayoutPanel();
+      lblNome = new Label();
+      txtNome = new TextBox();
+      lblCPF = new Label();
+      txtCPF = new TextBox();
+      lblCNPJ = new Label();
+      txtCNPJ = new TextBox();
+      btnPesquisar = new Button();
+      gridClientes = new DataGridView();
+      colNome = new DataGridViewTextBoxColumn();
+      colCPF = new DataGridViewTextBoxColumn();
+      colCNPJ = new DataGridViewTextBoxColumn();
+      colMunicipio = new DataGridViewTextBoxColumn();
+      pnlBotoes = new FlowLayoutPanel();
+      btnCancelar = new Button();
+      btnSelecionar = new Button();
+      tlpFiltro.SuspendLayout();
+      ((ISupportInitialize)(gridClientes)).BeginInit();
+      pnlBotoes.SuspendLayout();
+      SuspendLayout();
 
-      this.tlpFiltro.AutoSize = true;
-      this.tlpFiltro.ColumnCount = 7;
-      this.tlpFiltro.ColumnStyles.Add(new ColumnStyle());
-      this.tlpFiltro.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
-      this.tlpFiltro.Controls.Add(this.lblNome, 0, 0);
-      this.tlpFiltro.Controls.Add(this.txtNome, 1, 0);
-      this.tlpFiltro.Controls.Add(this.lblCPF, 2, 0);
-      this.tlpFiltro.Controls.Add(this.txtCPF, 3, 0);
-      this.tlpFiltro.Controls.Add(this.lblCNPJ, 4, 0);
-      this.tlpFiltro.Controls.Add(this.txtCNPJ, 5, 0);
-      this.tlpFiltro.Controls.Add(this.btnPesquisar, 6, 0);
-      this.tlpFiltro.Dock = DockStyle.Top;
+      tlpFiltro.AutoSize = true;
+      tlpFiltro.ColumnCount = 7;
+      tlpFiltro.ColumnStyles.Add(new ColumnStyle());
+      tlpFiltro.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
+      tlpFiltro.Controls.Add(lblNome, 0, 0);
+      tlpFiltro.Controls.Add(txtNome, 1, 0);
+      tlpFiltro.Controls.Add(lblCPF, 2, 0);
+      tlpFiltro.Controls.Add(txtCPF, 3, 0);
+      tlpFiltro.Controls.Add(lblCNPJ, 4, 0);
+      tlpFiltro.Controls.Add(txtCNPJ, 5, 0);
+      tlpFiltro.Controls.Add(btnPesquisar, 6, 0);
+      tlpFiltro.Dock = DockStyle.Top;
 
-      this.lblNome.Anchor = AnchorStyles.Left;
-      this.lblNome.AutoSize = true;
-      this.lblNome.Text = "Nome:";
+      lblNome.Anchor = AnchorStyles.Left;
+      lblNome.AutoSize = true;
+      lblNome.Text = "Nome:";
 
-      this.txtNome.Dock = DockStyle.Fill;
+      txtNome.Dock = DockStyle.Fill;
 
-      this.lblCPF.Anchor = AnchorStyles.Left;
-      this.lblCPF.AutoSize = true;
-      this.lblCPF.Text = "CPF:";
+      lblCPF.Anchor = AnchorStyles.Left;
+      lblCPF.AutoSize = true;
+      lblCPF.Text = "CPF:";
 
-      this.txtCPF.MaxLength = 14;
-      this.txtCPF.Width = 110;
+      txtCPF.MaxLength = 14;
+      txtCPF.Width = 110;
 
-      this.lblCNPJ.Anchor = AnchorStyles.Left;
-      this.lblCNPJ.AutoSize = true;
-      this.lblCNPJ.Text = "CNPJ:";
+      lblCNPJ.Anchor = AnchorStyles.Left;
+      lblCNPJ.AutoSize = true;
+      lblCNPJ.Text = "CNPJ:";
 
-      this.txtCNPJ.MaxLength = 18;
-      this.txtCNPJ.Width = 130;
+      txtCNPJ.MaxLength = 18;
+      txtCNPJ.Width = 130;
 
-      this.btnPesquisar.AutoSize = true;
-      this.btnPesquisar.Text = "Pesquisar";
-      this.btnPesquisar.Click += this.Pesquisar;
+      btnPesquisar.AutoSize = true;
+      btnPesquisar.Text = "Pesquisar";
+      btnPesquisar.Click += Pesquisar;
 
-      this.gridClientes.AllowUserToAddRows = false;
-      this.gridClientes.AllowUserToDeleteRows = false;
-      this.gridClientes.AutoGenerateColumns = false;
-      this.gridClientes.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
-      this.gridClientes.Columns.AddRange(new DataGridViewColumn[] {
+      gridClientes.AllowUserToAddRows = false;
+      gridClientes.AllowUserToDeleteRows = false;
+      gridClientes.AutoGenerateColumns = false;
+      gridClientes.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+      gridClientes.Columns.AddRange(new DataGridViewColumn[] {
 
-        this.colNome, this.colCPF, this.colCNPJ, this.colMunicipio });
+        colNome, colCPF, colCNPJ, colMunicipio });
 
-      this.gridClientes.Dock = DockStyle.Fill;
-      this.gridClientes.MultiSelect = false;
-      this.gridClientes.ReadOnly = true;
-      this.gridClientes.RowHeadersVisible = false;
-      this.gridClientes.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-      this.gridClientes.CellDoubleClick += this.btnSelecionar_Click;
+      gridClientes.Dock = DockStyle.Fill;
+      gridClientes.MultiSelect = false;
+      gridClientes.ReadOnly = true;
+      gridClientes.RowHeadersVisible = false;
+      gridClientes.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+      gridClientes.CellDoubleClick += btnSelecionar_Click;
 
-      this.colNome.DataPropertyName = "Nome";
-      this.colNome.FillWeight = 200F;
-      this.colNome.HeaderText = "Nome";
+      colNome.DataPropertyName = "Nome";
+      colNome.FillWeight = 200F;
+      colNome.HeaderText = "Nome";
 
-      this.colCPF.DataPropertyName = "CPF";
-      this.colCPF.HeaderText = "CPF";
+      colCPF.DataPropertyName = "CPF";
+      colCPF.HeaderText = "CPF";
 
-      this.colCNPJ.DataPropertyName = "CNPJ";
-      this.colCNPJ.HeaderText = "CNPJ";
+      colCNPJ.DataPropertyName = "CNPJ";
+      colCNPJ.HeaderText = "CNPJ";
 
-      this.colMunicipio.DataPropertyName = "Municipio";
-      this.colMunicipio.HeaderText = "Município";
+      colMunicipio.DataPropertyName = "Municipio";
+      colMunicipio.HeaderText = "Município";
 
-      this.pnlBotoes.AutoSize = true;
-      this.pnlBotoes.Controls.Add(this.btnCancelar);
-      this.pnlBotoes.Controls.Add(this.btnSelecionar);
-      this.pnlBotoes.Dock = DockStyle.Bottom;
-      this.pnlBotoes.FlowDirection = FlowDirection.RightToLeft;
+      pnlBotoes.AutoSize = true;
+      pnlBotoes.Controls.Add(btnCancelar);
+      pnlBotoes.Controls.Add(btnSelecionar);
+      pnlBotoes.Dock = DockStyle.Bottom;
+      pnlBotoes.FlowDirection = FlowDirection.RightToLeft;
 
-      this.btnCancelar.DialogResult = DialogResult.Cancel;
-      this.btnCancelar.Text = "Cancelar";
+      btnCancelar.DialogResult = DialogResult.Cancel;
+      btnCancelar.Text = "Cancelar";
 
-      this.btnSelecionar.Text = "Selecionar";
-      this.btnSelecionar.Click += this.btnSelecionar_Click;
+      btnSelecionar.Text = "Selecionar";
+      btnSelecionar.Click += btnSelecionar_Click;
 
-      this.AcceptButton = this.btnPesquisar;
-      this.CancelButton = this.btnCancelar;
-      this.ClientSize = new Size(700, 400);
-      this.Controls.Add(this.gridClientes);
-      this.Controls.Add(this.tlpFiltro);
-      this.Controls.Add(this.pnlBotoes);
-      this.MinimizeBox = false;
-      this.StartPosition = FormStartPosition.CenterParent;
-      this.Text = "Clientes";
-      this.Load += this.Pesquisar;
+      AcceptButton = btnPesquisar;
+      CancelButton = btnCancelar;
+      ClientSize = new Size(700, 400);
+      Controls.Add(gridClientes);
+      Controls.Add(tlpFiltro);
+      Controls.Add(pnlBotoes);
+      MinimizeBox = false;
+      StartPosition = FormStartPosition.CenterParent;
+      Text = "Clientes";
+      Load += Pesquisar;
 
-      this.tlpFiltro.ResumeLayout(false);
-      this.tlpFiltro.PerformLayout();
-      ((ISupportInitialize)(this.gridClientes)).EndInit();
-      this.pnlBotoes.ResumeLayout(false);
-      this.ResumeLayout(false);
-      this.PerformLayout();
+      tlpFiltro.ResumeLayout(false);
+      tlpFiltro.PerformLayout();
+      ((ISupportInitialize)(gridClientes)).EndInit();
+      pnlBotoes.ResumeLayout(false);
+      ResumeLayout(false);
+      PerformLayout();
     }
   }
 }

@@ -21,89 +21,89 @@ namespace ZenvaTro.OIC.Controles.Formularios.Consultas
 
     private void InitializeComponent()
     {
-      this.tlpEndereco = new TableLayoutPanel();
-      this.lblCEPRotulo = new Label();
-      this.lblCEP = new Label();
-      this.lblEnderecoRotulo = new Label();
-      this.lblEndereco = new Label();
-      this.lblBairroRotulo = new Label();
-      this.lblBairro = new Label();
-      this.lblMunicipioRotulo = new Label();
-      this.lblMunicipio = new Label();
-      this.chkManterEndereco = new CheckBox();
-      this.pnlBotoes = new FlowLayoutPanel();
-      this.btnCancelar = new Button();
-      this.btnOk = new Button();
-      this.tlpEndereco.SuspendLayout();
-      this.pnlBotoes.SuspendLayout();
-      this.SuspendLayout();
+      tlpEndereco = new TableLayoutPanel();
+      lblCEPRotulo = new Label();
+      lblCEP = new Label();
+      lblEnderecoRotulo = new Label();
+      lblEndereco = new Label();
+      lblBairroRotulo = new Label();
+      lblBairro = new Label();
+      lblMunicipioRotulo = new Label();
+      lblMunicipio = new Label();
+      chkManterEndereco = new CheckBox();
+      pnlBotoes = new FlowLayoutPanel();
+      btnCancelar = new Button();
+      btnOk = new Button();
+      tlpEndereco.SuspendLayout();
+      pnlBotoes.SuspendLayout();
+      SuspendLayout();
 
-      this.tlpEndereco.AutoSize = true;
-      this.tlpEndereco.ColumnCount = 2;
-      this.tlpEndereco.Controls.Add(this.lblCEPRotulo, 0, 0);
-      this.tlpEndereco.Controls.Add(this.lblCEP, 1, 0);
-      this.tlpEndereco.Controls.Add(this.lblEnderecoRotulo, 0, 1);
-      this.tlpEndereco.Controls.Add(this.lblEndereco, 1, 1);
-      this.tlpEndereco.Controls.Add(this.lblBairroRotulo, 0, 2);
-      this.tlpEndereco.Controls.Add(this.lblBairro, 1, 2);
-      this.tlpEndereco.Controls.Add(this.lblMunicipioRotulo, 0, 3);
-      this.tlpEndereco.Controls.Add(this.lblMunicipio, 1, 3);
-      this.tlpEndereco.Controls.Add(this.chkManterEndereco, 1, 4);
-      this.tlpEndereco.Controls.Add(this.pnlBotoes, 1, 5);
-      this.tlpEndereco.Padding = new Padding(8);
+      tlpEndereco.AutoSize = true;
+      tlpEndereco.ColumnCount = 2;
+      tlpEndereco.Controls.Add(lblCEPRotulo, 0, 0);
+      tlpEndereco.Controls.Add(lblCEP, 1, 0);
+      tlpEndereco.Controls.Add(lblEnderecoRotulo, 0, 1);
+      tlpEndereco.Controls.Add(lblEndereco, 1, 1);
+      tlpEndereco.Controls.Add(lblBairroRotulo, 0, 2);
+      tlpEndereco.Controls.Add(lblBairro, 1, 2);
+      tlpEndereco.Controls.Add(lblMunicipioRotulo, 0, 3);
+      tlpEndereco.Controls.Add(lblMunicipio, 1, 3);
+      tlpEndereco.Controls.Add(chkManterEndereco, 1, 4);
+      tlpEndereco.Controls.Add(pnlBotoes, 1, 5);
+      tlpEndereco.Padding = new Padding(8);
 
-      this.lblCEPRotulo.AutoSize = true;
-      this.lblCEPRotulo.Text = "CEP:";
+      lblCEPRotulo.AutoSize = true;
+      lblCEPRotulo.Text = "CEP:";
 
-      this.lblCEP.AutoSize = true;
+      lblCEP.AutoSize = true;
 
-      this.lblEnderecoRotulo.AutoSize = true;
-      this.lblEnderecoRotulo.Text = "Endereço:";
+      lblEnderecoRotulo.AutoSize = true;
+      lblEnderecoRotulo.Text = "Endereço:";
 
-      this.lblEndereco.AutoSize = true;
-      this.lblEndereco.MinimumSize = new Size(260, 0);
+      lblEndereco.AutoSize = true;
+      lblEndereco.MinimumSize = new Size(260, 0);
 
-      this.lblBairroRotulo.AutoSize = true;
-      this.lblBairroRotulo.Text = "Bairro:";
+      lblBairroRotulo.AutoSize = true;
+      lblBairroRotulo.Text = "Bairro:";
 
-      this.lblBairro.AutoSize = true;
+      lblBairro.AutoSize = true;
 
-      this.lblMunicipioRotulo.AutoSize = true;
-      this.lblMunicipioRotulo.Text = "Município/UF:";
+      lblMunicipioRotulo.AutoSize = true;
+      lblMunicipioRotulo.Text = "Município/UF:";
 
-      this.lblMunicipio.AutoSize = true;
+      lblMunicipio.AutoSize = true;
 
-      this.chkManterEndereco.AutoSize = true;
-      this.chkManterEndereco.Text = "Manter endereço atual";
+      chkManterEndereco.AutoSize = true;
+      chkManterEndereco.Text = "Manter endereço atual";
 
-      this.pnlBotoes.Anchor = AnchorStyles.Right;
-      this.pnlBotoes.AutoSize = true;
-      this.pnlBotoes.Controls.Add(this.btnCancelar);
-      this.pnlBotoes.Controls.Add(this.btnOk);
-      this.pnlBotoes.FlowDirection = FlowDirection.RightToLeft;
+      pnlBotoes.Anchor = AnchorStyles.Right;
+      pnlBotoes.AutoSize = true;
+      pnlBotoes.Controls.Add(btnCancelar);
+      pnlBotoes.Controls.Add(btnOk);
+      pnlBotoes.FlowDirection = FlowDirection.RightToLeft;
 
-      this.btnCancelar.DialogResult = DialogResult.Cancel;
-      this.btnCancelar.Text = "Cancelar";
+      btnCancelar.DialogResult = DialogResult.Cancel;
+      btnCancelar.Text = "Cancelar";
 
-      this.btnOk.DialogResult = DialogResult.OK;
-      this.btnOk.Text = "OK";
+      btnOk.DialogResult = DialogResult.OK;
+      btnOk.Text = "OK";
 
-      this.AcceptButton = this.btnOk;
-      this.AutoSize = true;
-      this.AutoSizeMode = AutoSizeMode.GrowAndShrink;
-      this.CancelButton = this.btnCancelar;
-      this.Controls.Add(this.tlpEndereco);
-      this.FormBorderStyle = FormBorderStyle.FixedDialog;
-      this.MaximizeBox = false;
-      this.MinimizeBox = false;
-      this.StartPosition = FormStartPosition.CenterParent;
-      this.Text = "Consulta CEP";
+      AcceptButton = btnOk;
+      AutoSize = true;
+      AutoSizeMode = AutoSizeMode.GrowAndShrink;
+      CancelButton = btnCancelar;
+      Controls.Add(tlpEndereco);
+      FormBorderStyle = FormBorderStyle.FixedDialog;
+      MaximizeBox = false;
+      MinimizeBox = false;
+      StartPosition = FormStartPosition.CenterParent;
+      Text = "Consulta CEP";
 
-      this.tlpEndereco.ResumeLayout(false);
-      this.tlpEndereco.PerformLayout();
-      this.pnlBotoes.ResumeLayout(false);
-      this.ResumeLayout(false);
-      this.PerformLayout();
+      tlpEndereco.ResumeLayout(false);
+      tlpEndereco.PerformLayout();
+      pnlBotoes.ResumeLayout(false);
+      ResumeLayout(false);
+      PerformLayout();
     }
   }
 }

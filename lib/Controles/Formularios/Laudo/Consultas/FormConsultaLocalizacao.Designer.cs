@@ -16,65 +16,65 @@ namespace ZenvaTro.OIC.Controles.Formularios.Consultas
 
     private void InitializeComponent()
     {
-      this.tlpLocal = new TableLayoutPanel();
-      this.lblMarcaRotulo = new Label();
-      this.lblMarca = new Label();
-      this.lblChassiRotulo = new Label();
-      this.lblLocalChassi = new Label();
-      this.lblMotorRotulo = new Label();
-      this.lblLocalMotor = new Label();
-      this.btnFechar = new Button();
-      this.tlpLocal.SuspendLayout();
-      this.SuspendLayout();
+      tlpLocal = new TableLayoutPanel();
+      lblMarcaRotulo = new Label();
+      lblMarca = new Label();
+      lblChassiRotulo = new Label();
+      lblLocalChassi = new Label();
+      lblMotorRotulo = new Label();
+      lblLocalMotor = new Label();
+      btnFechar = new Button();
+      tlpLocal.SuspendLayout();
+      SuspendLayout();
 
-      this.tlpLocal.AutoSize = true;
-      this.tlpLocal.ColumnCount = 2;
-      this.tlpLocal.Controls.Add(this.lblMarcaRotulo, 0, 0);
-      this.tlpLocal.Controls.Add(this.lblMarca, 1, 0);
-      this.tlpLocal.Controls.Add(this.lblChassiRotulo, 0, 1);
-      this.tlpLocal.Controls.Add(this.lblLocalChassi, 1, 1);
-      this.tlpLocal.Controls.Add(this.lblMotorRotulo, 0, 2);
-      this.tlpLocal.Controls.Add(this.lblLocalMotor, 1, 2);
-      this.tlpLocal.Controls.Add(this.btnFechar, 1, 3);
-      this.tlpLocal.Padding = new Padding(8);
+      tlpLocal.AutoSize = true;
+      tlpLocal.ColumnCount = 2;
+      tlpLocal.Controls.Add(lblMarcaRotulo, 0, 0);
+      tlpLocal.Controls.Add(lblMarca, 1, 0);
+      tlpLocal.Controls.Add(lblChassiRotulo, 0, 1);
+      tlpLocal.Controls.Add(lblLocalChassi, 1, 1);
+      tlpLocal.Controls.Add(lblMotorRotulo, 0, 2);
+      tlpLocal.Controls.Add(lblLocalMotor, 1, 2);
+      tlpLocal.Controls.Add(btnFechar, 1, 3);
+      tlpLocal.Padding = new Padding(8);
 
-      this.lblMarcaRotulo.AutoSize = true;
-      this.lblMarcaRotulo.Text = "Marca:";
+      lblMarcaRotulo.AutoSize = true;
+      lblMarcaRotulo.Text = "Marca:";
 
-      this.lblMarca.AutoSize = true;
-      this.lblMarca.Font = new Font(SystemFonts.DefaultFont, FontStyle.Bold);
+      lblMarca.AutoSize = true;
+      lblMarca.Font = new Font(SystemFonts.DefaultFont, FontStyle.Bold);
 
-      this.lblChassiRotulo.AutoSize = true;
-      this.lblChassiRotulo.Text = "Local do chassi:";
+      lblChassiRotulo.AutoSize = true;
+      lblChassiRotulo.Text = "Local do chassi:";
 
-      this.lblLocalChassi.AutoSize = true;
-      this.lblLocalChassi.MaximumSize = new Size(360, 0);
+      lblLocalChassi.AutoSize = true;
+      lblLocalChassi.MaximumSize = new Size(360, 0);
 
-      this.lblMotorRotulo.AutoSize = true;
-      this.lblMotorRotulo.Text = "Local do motor:";
+      lblMotorRotulo.AutoSize = true;
+      lblMotorRotulo.Text = "Local do motor:";
 
-      this.lblLocalMotor.AutoSize = true;
-      this.lblLocalMotor.MaximumSize = new Size(360, 0);
+      lblLocalMotor.AutoSize = true;
+      lblLocalMotor.MaximumSize = new Size(360, 0);
 
-      this.btnFechar.Anchor = AnchorStyles.Right;
-      this.btnFechar.DialogResult = DialogResult.Cancel;
-      this.btnFechar.Text = "Fechar";
+      btnFechar.Anchor = AnchorStyles.Right;
+      btnFechar.DialogResult = DialogResult.Cancel;
+      btnFechar.Text = "Fechar";
 
-      this.AutoSize = true;
-      this.AutoSizeMode = AutoSizeMode.GrowAndShrink;
-      this.CancelButton = this.btnFechar;
-      this.Controls.Add(this.tlpLocal);
-      this.FormBorderStyle = FormBorderStyle.FixedDialog;
-      this.MaximizeBox = false;
-      this.MinimizeBox = false;
-      this.StartPosition = FormStartPosition.CenterParent;
-      this.Text = "Localização do chassi e do motor";
-      this.Load += this.FormConsultaLocalizacao_Load;
+      AutoSize = true;
+      AutoSizeMode = AutoSizeMode.GrowAndShrink;
+      CancelButton = btnFechar;
+      Controls.Add(tlpLocal);
+      FormBorderStyle = FormBorderStyle.FixedDialog;
+      MaximizeBox = false;
+      MinimizeBox = false;
+      StartPosition = FormStartPosition.CenterParent;
+      Text = "Localização do chassi e do motor";
+      Load += FormConsultaLocalizacao_Load;
 
-      this.tlpLocal.ResumeLayout(false);
-      this.tlpLocal.PerformLayout();
-      this.ResumeLayout(false);
-      this.PerformLayout();
+      tlpLocal.ResumeLayout(false);
+      tlpLocal.PerformLayout();
+      ResumeLayout(false);
+      PerformLayout();
     }
   }
 }

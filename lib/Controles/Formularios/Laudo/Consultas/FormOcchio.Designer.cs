@@ -10,13 +10,13 @@ namespace ZenvaTro.OIC.Controles.Formularios.Consultas
 
     private void InitializeComponent()
     {
-      this.lblTexto = new Label();
-      this.btnFechar = new Button();
-      this.SuspendLayout();
+      lblTexto = new Label();
+      btnFechar = new Button();
+      SuspendLayout();
 
-      this.lblTexto.Dock = DockStyle.Fill;
-      this.lblTexto.Padding = new Padding(12);
-      this.lblTexto.Text = "Occhio: análise de pré-laudos\r\n\r\n" +
+      lblTexto.Dock = DockStyle.Fill;
+      lblTexto.Padding = new Padding(12);
+      lblTexto.Text = "Occhio: análise de pré-laudos\r\n\r\n" +
 
         "Antes de emitir o laudo, a ECV envia ao Occhio um pré-laudo com as fotos da traseira, do chassi e do motor. " +
         "Um analista confere as fotos e os números gravados e devolve o parecer em menos de 120 segundos, " +
@@ -25,20 +25,20 @@ namespace ZenvaTro.OIC.Controles.Formularios.Consultas
         "Para contratar o serviço ou solicitar um teste gratuito, entre em contato com o nosso comercial:\r\n" +
         "comercial@suporte-analise.example";
 
-      this.btnFechar.DialogResult = DialogResult.Cancel;
-      this.btnFechar.Dock = DockStyle.Bottom;
-      this.btnFechar.Text = "Fechar";
+      btnFechar.DialogResult = DialogResult.Cancel;
+      btnFechar.Dock = DockStyle.Bottom;
+      btnFechar.Text = "Fechar";
 
-      this.CancelButton = this.btnFechar;
-      this.ClientSize = new Size(420, 260);
-      this.Controls.Add(this.lblTexto);
-      this.Controls.Add(this.btnFechar);
-      this.FormBorderStyle = FormBorderStyle.FixedDialog;
-      this.MaximizeBox = false;
-      this.MinimizeBox = false;
-      this.StartPosition = FormStartPosition.CenterParent;
-      this.Text = "Occhio";
-      this.ResumeLayout(false);
+      CancelButton = btnFechar;
+      ClientSize = new Size(420, 260);
+      Controls.Add(lblTexto);
+      Controls.Add(btnFechar);
+      FormBorderStyle = FormBorderStyle.FixedDialog;
+      MaximizeBox = false;
+      MinimizeBox = false;
+      StartPosition = FormStartPosition.CenterParent;
+      Text = "Occhio";
+      ResumeLayout(false);
     }
   }
 }

@@ -16,60 +16,60 @@ namespace ZenvaTro.OIC.Controles.Formularios.Consultas
 
     private void InitializeComponent()
     {
-      this.gridTentativas = new DataGridView();
-      this.colNumero = new DataGridViewTextBoxColumn();
-      this.colData = new DataGridViewTextBoxColumn();
-      this.colRenavam = new DataGridViewTextBoxColumn();
-      this.colUF = new DataGridViewTextBoxColumn();
-      this.colRetorno = new DataGridViewTextBoxColumn();
-      this.btnFechar = new Button();
-      ((ISupportInitialize)(this.gridTentativas)).BeginInit();
-      this.SuspendLayout();
+      gridTentativas = new DataGridView();
+      colNumero = new DataGridViewTextBoxColumn();
+      colData = new DataGridViewTextBoxColumn();
+      colRenavam = new DataGridViewTextBoxColumn();
+      colUF = new DataGridViewTextBoxColumn();
+      colRetorno = new DataGridViewTextBoxColumn();
+      btnFechar = new Button();
+      ((ISupportInitialize)(gridTentativas)).BeginInit();
+      SuspendLayout();
 
-      this.gridTentativas.AllowUserToAddRows = false;
-      this.gridTentativas.AllowUserToDeleteRows = false;
-      this.gridTentativas.AutoGenerateColumns = false;
-      this.gridTentativas.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
-      this.gridTentativas.Columns.AddRange(new DataGridViewColumn[] {
+      gridTentativas.AllowUserToAddRows = false;
+      gridTentativas.AllowUserToDeleteRows = false;
+      gridTentativas.AutoGenerateColumns = false;
+      gridTentativas.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+      gridTentativas.Columns.AddRange(new DataGridViewColumn[] {
 
-        this.colNumero, this.colData, this.colRenavam, this.colUF, this.colRetorno });
+        colNumero, colData, colRenavam, colUF, colRetorno });
 
-      this.gridTentativas.Dock = DockStyle.Fill;
-      this.gridTentativas.ReadOnly = true;
-      this.gridTentativas.RowHeadersVisible = false;
-      this.gridTentativas.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-      this.gridTentativas.CellFormatting += this.gridTentativas_CellFormatting;
+      gridTentativas.Dock = DockStyle.Fill;
+      gridTentativas.ReadOnly = true;
+      gridTentativas.RowHeadersVisible = false;
+      gridTentativas.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+      gridTentativas.CellFormatting += gridTentativas_CellFormatting;
 
-      this.colNumero.DataPropertyName = "Numero";
-      this.colNumero.HeaderText = "Consulta";
+      colNumero.DataPropertyName = "Numero";
+      colNumero.HeaderText = "Consulta";
 
-      this.colData.DataPropertyName = "Data";
-      this.colData.DefaultCellStyle.Format = "dd/MM/yyyy HH:mm:ss";
-      this.colData.HeaderText = "Data/hora";
+      colData.DataPropertyName = "Data";
+      colData.DefaultCellStyle.Format = "dd/MM/yyyy HH:mm:ss";
+      colData.HeaderText = "Data/hora";
 
-      this.colRenavam.DataPropertyName = "Renavam";
-      this.colRenavam.HeaderText = "RENAVAM";
+      colRenavam.DataPropertyName = "Renavam";
+      colRenavam.HeaderText = "RENAVAM";
 
-      this.colUF.DataPropertyName = "UF";
-      this.colUF.HeaderText = "UF";
+      colUF.DataPropertyName = "UF";
+      colUF.HeaderText = "UF";
 
-      this.colRetorno.DataPropertyName = "CodRetorno";
-      this.colRetorno.HeaderText = "Retorno";
+      colRetorno.DataPropertyName = "CodRetorno";
+      colRetorno.HeaderText = "Retorno";
 
-      this.btnFechar.DialogResult = DialogResult.Cancel;
-      this.btnFechar.Dock = DockStyle.Bottom;
-      this.btnFechar.Text = "Fechar";
+      btnFechar.DialogResult = DialogResult.Cancel;
+      btnFechar.Dock = DockStyle.Bottom;
+      btnFechar.Text = "Fechar";
 
-      this.CancelButton = this.btnFechar;
-      this.ClientSize = new Size(600, 300);
-      this.Controls.Add(this.gridTentativas);
-      this.Controls.Add(this.btnFechar);
-      this.MinimizeBox = false;
-      this.StartPosition = FormStartPosition.CenterParent;
-      this.Text = "Tentativas de consulta BIN";
+      CancelButton = btnFechar;
+      ClientSize = new Size(600, 300);
+      Controls.Add(gridTentativas);
+      Controls.Add(btnFechar);
+      MinimizeBox = false;
+      StartPosition = FormStartPosition.CenterParent;
+      Text = "Tentativas de consulta BIN";
 
-      ((ISupportInitialize)(this.gridTentativas)).EndInit();
-      this.ResumeLayout(false);
+      ((ISupportInitialize)(gridTentativas)).EndInit();
+      ResumeLayout(false);
     }
   }
 }

@@ -14,49 +14,49 @@ namespace ZenvaTro.OIC.Controles.Formularios.Rotinas
 
     private void InitializeComponent()
     {
-      this.picFoto = new PictureBox();
-      this.pnlBotoes = new FlowLayoutPanel();
-      this.btnCancelar = new Button();
-      this.btnUsar = new Button();
-      this.btnCapturar = new Button();
-      ((ISupportInitialize)(this.picFoto)).BeginInit();
-      this.pnlBotoes.SuspendLayout();
-      this.SuspendLayout();
+      picFoto = new PictureBox();
+      pnlBotoes = new FlowLayoutPanel();
+      btnCancelar = new Button();
+      btnUsar = new Button();
+      btnCapturar = new Button();
+      ((ISupportInitialize)(picFoto)).BeginInit();
+      pnlBotoes.SuspendLayout();
+      SuspendLayout();
 
-      this.picFoto.Dock = DockStyle.Fill;
-      this.picFoto.SizeMode = PictureBoxSizeMode.Zoom;
+      picFoto.Dock = DockStyle.Fill;
+      picFoto.SizeMode = PictureBoxSizeMode.Zoom;
 
-      this.pnlBotoes.AutoSize = true;
-      this.pnlBotoes.Controls.Add(this.btnCancelar);
-      this.pnlBotoes.Controls.Add(this.btnUsar);
-      this.pnlBotoes.Controls.Add(this.btnCapturar);
-      this.pnlBotoes.Dock = DockStyle.Bottom;
-      this.pnlBotoes.FlowDirection = FlowDirection.RightToLeft;
+      pnlBotoes.AutoSize = true;
+      pnlBotoes.Controls.Add(btnCancelar);
+      pnlBotoes.Controls.Add(btnUsar);
+      pnlBotoes.Controls.Add(btnCapturar);
+      pnlBotoes.Dock = DockStyle.Bottom;
+      pnlBotoes.FlowDirection = FlowDirection.RightToLeft;
 
-      this.btnCancelar.DialogResult = DialogResult.Cancel;
-      this.btnCancelar.Text = "Cancelar";
+      btnCancelar.DialogResult = DialogResult.Cancel;
+      btnCancelar.Text = "Cancelar";
 
-      this.btnUsar.AutoSize = true;
-      this.btnUsar.Text = "Usar foto";
-      this.btnUsar.Click += this.btnUsar_Click;
+      btnUsar.AutoSize = true;
+      btnUsar.Text = "Usar foto";
+      btnUsar.Click += btnUsar_Click;
 
-      this.btnCapturar.AutoSize = true;
-      this.btnCapturar.Text = "Capturar novamente";
-      this.btnCapturar.Click += this.Capturar;
+      btnCapturar.AutoSize = true;
+      btnCapturar.Text = "Capturar novamente";
+      btnCapturar.Click += Capturar;
 
-      this.CancelButton = this.btnCancelar;
-      this.ClientSize = new Size(660, 560);
-      this.Controls.Add(this.picFoto);
-      this.Controls.Add(this.pnlBotoes);
-      this.MinimizeBox = false;
-      this.StartPosition = FormStartPosition.CenterParent;
-      this.Load += this.Capturar;
+      CancelButton = btnCancelar;
+      ClientSize = new Size(660, 560);
+      Controls.Add(picFoto);
+      Controls.Add(pnlBotoes);
+      MinimizeBox = false;
+      StartPosition = FormStartPosition.CenterParent;
+      Load += Capturar;
 
-      ((ISupportInitialize)(this.picFoto)).EndInit();
-      this.pnlBotoes.ResumeLayout(false);
-      this.pnlBotoes.PerformLayout();
-      this.ResumeLayout(false);
-      this.PerformLayout();
+      ((ISupportInitialize)(picFoto)).EndInit();
+      pnlBotoes.ResumeLayout(false);
+      pnlBotoes.PerformLayout();
+      ResumeLayout(false);
+      PerformLayout();
     }
   }
 }

@@ -18,76 +18,76 @@ namespace ZenvaTro.OIC.Controles.Formularios.Rotinas
 
     private void InitializeComponent()
     {
-      this.gridOrdens = new DataGridView();
-      this.colNumero = new DataGridViewTextBoxColumn();
-      this.colData = new DataGridViewTextBoxColumn();
-      this.colDescricao = new DataGridViewTextBoxColumn();
-      this.colValor = new DataGridViewTextBoxColumn();
-      this.colPago = new DataGridViewCheckBoxColumn();
-      this.pnlBotoes = new FlowLayoutPanel();
-      this.btnCancelar = new Button();
-      this.btnSelecionar = new Button();
-      ((ISupportInitialize)(this.gridOrdens)).BeginInit();
-      this.pnlBotoes.SuspendLayout();
-      this.SuspendLayout();
+      gridOrdens = new DataGridView();
+      colNumero = new DataGridViewTextBoxColumn();
+      colData = new DataGridViewTextBoxColumn();
+      colDescricao = new DataGridViewTextBoxColumn();
+      colValor = new DataGridViewTextBoxColumn();
+      colPago = new DataGridViewCheckBoxColumn();
+      pnlBotoes = new FlowLayoutPanel();
+      btnCancelar = new Button();
+      btnSelecionar = new Button();
+      ((ISupportInitialize)(gridOrdens)).BeginInit();
+      pnlBotoes.SuspendLayout();
+      SuspendLayout();
 
-      this.gridOrdens.AllowUserToAddRows = false;
-      this.gridOrdens.AllowUserToDeleteRows = false;
-      this.gridOrdens.AutoGenerateColumns = false;
-      this.gridOrdens.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
-      this.gridOrdens.Columns.AddRange(new DataGridViewColumn[] {
+      gridOrdens.AllowUserToAddRows = false;
+      gridOrdens.AllowUserToDeleteRows = false;
+      gridOrdens.AutoGenerateColumns = false;
+      gridOrdens.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+      gridOrdens.Columns.AddRange(new DataGridViewColumn[] {
 
-        this.colNumero, this.colData, this.colDescricao, this.colValor, this.colPago });
+        colNumero, colData, colDescricao, colValor, colPago });
 
-      this.gridOrdens.Dock = DockStyle.Fill;
-      this.gridOrdens.MultiSelect = false;
-      this.gridOrdens.ReadOnly = true;
-      this.gridOrdens.RowHeadersVisible = false;
-      this.gridOrdens.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-      this.gridOrdens.CellDoubleClick += this.btnSelecionar_Click;
+      gridOrdens.Dock = DockStyle.Fill;
+      gridOrdens.MultiSelect = false;
+      gridOrdens.ReadOnly = true;
+      gridOrdens.RowHeadersVisible = false;
+      gridOrdens.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+      gridOrdens.CellDoubleClick += btnSelecionar_Click;
 
-      this.colNumero.DataPropertyName = "Numero";
-      this.colNumero.HeaderText = "Número";
+      colNumero.DataPropertyName = "Numero";
+      colNumero.HeaderText = "Número";
 
-      this.colData.DataPropertyName = "Data";
-      this.colData.DefaultCellStyle.Format = "dd/MM/yyyy HH:mm";
-      this.colData.HeaderText = "Data";
+      colData.DataPropertyName = "Data";
+      colData.DefaultCellStyle.Format = "dd/MM/yyyy HH:mm";
+      colData.HeaderText = "Data";
 
-      this.colDescricao.DataPropertyName = "Descricao";
-      this.colDescricao.FillWeight = 200F;
-      this.colDescricao.HeaderText = "Descrição";
+      colDescricao.DataPropertyName = "Descricao";
+      colDescricao.FillWeight = 200F;
+      colDescricao.HeaderText = "Descrição";
 
-      this.colValor.DataPropertyName = "Valor";
-      this.colValor.DefaultCellStyle.Format = "N2";
-      this.colValor.HeaderText = "Valor (R$)";
+      colValor.DataPropertyName = "Valor";
+      colValor.DefaultCellStyle.Format = "N2";
+      colValor.HeaderText = "Valor (R$)";
 
-      this.colPago.DataPropertyName = "Pago";
-      this.colPago.HeaderText = "Paga";
+      colPago.DataPropertyName = "Pago";
+      colPago.HeaderText = "Paga";
 
-      this.pnlBotoes.AutoSize = true;
-      this.pnlBotoes.Controls.Add(this.btnCancelar);
-      this.pnlBotoes.Controls.Add(this.btnSelecionar);
-      this.pnlBotoes.Dock = DockStyle.Bottom;
-      this.pnlBotoes.FlowDirection = FlowDirection.RightToLeft;
+      pnlBotoes.AutoSize = true;
+      pnlBotoes.Controls.Add(btnCancelar);
+      pnlBotoes.Controls.Add(btnSelecionar);
+      pnlBotoes.Dock = DockStyle.Bottom;
+      pnlBotoes.FlowDirection = FlowDirection.RightToLeft;
 
-      this.btnCancelar.DialogResult = DialogResult.Cancel;
-      this.btnCancelar.Text = "Cancelar";
+      btnCancelar.DialogResult = DialogResult.Cancel;
+      btnCancelar.Text = "Cancelar";
 
-      this.btnSelecionar.Text = "Selecionar";
-      this.btnSelecionar.Click += this.btnSelecionar_Click;
+      btnSelecionar.Text = "Selecionar";
+      btnSelecionar.Click += btnSelecionar_Click;
 
-      this.AcceptButton = this.btnSelecionar;
-      this.CancelButton = this.btnCancelar;
-      this.ClientSize = new Size(600, 300);
-      this.Controls.Add(this.gridOrdens);
-      this.Controls.Add(this.pnlBotoes);
-      this.MinimizeBox = false;
-      this.StartPosition = FormStartPosition.CenterParent;
-      this.Load += this.FormOrdemServico_Load;
+      AcceptButton = btnSelecionar;
+      CancelButton = btnCancelar;
+      ClientSize = new Size(600, 300);
+      Controls.Add(gridOrdens);
+      Controls.Add(pnlBotoes);
+      MinimizeBox = false;
+      StartPosition = FormStartPosition.CenterParent;
+      Load += FormOrdemServico_Load;
 
-      ((ISupportInitialize)(this.gridOrdens)).EndInit();
-      this.pnlBotoes.ResumeLayout(false);
-      this.ResumeLayout(false);
+      ((ISupportInitialize)(gridOrdens)).EndInit();
+      pnlBotoes.ResumeLayout(false);
+      ResumeLayout(false);
     }
   }
 }

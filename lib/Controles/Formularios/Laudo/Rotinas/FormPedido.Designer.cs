@@ -16,62 +16,62 @@ namespace ZenvaTro.OIC.Controles.Formularios.Rotinas
 
     private void InitializeComponent()
     {
-      this.gridPedidos = new DataGridView();
-      this.colId = new DataGridViewTextBoxColumn();
-      this.colChassi = new DataGridViewTextBoxColumn();
-      this.colTipo = new DataGridViewTextBoxColumn();
-      this.pnlBotoes = new FlowLayoutPanel();
-      this.btnCancelar = new Button();
-      this.btnSelecionar = new Button();
-      ((ISupportInitialize)(this.gridPedidos)).BeginInit();
-      this.pnlBotoes.SuspendLayout();
-      this.SuspendLayout();
+      gridPedidos = new DataGridView();
+      colId = new DataGridViewTextBoxColumn();
+      colChassi = new DataGridViewTextBoxColumn();
+      colTipo = new DataGridViewTextBoxColumn();
+      pnlBotoes = new FlowLayoutPanel();
+      btnCancelar = new Button();
+      btnSelecionar = new Button();
+      ((ISupportInitialize)(gridPedidos)).BeginInit();
+      pnlBotoes.SuspendLayout();
+      SuspendLayout();
 
-      this.gridPedidos.AllowUserToAddRows = false;
-      this.gridPedidos.AllowUserToDeleteRows = false;
-      this.gridPedidos.AutoGenerateColumns = false;
-      this.gridPedidos.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
-      this.gridPedidos.Columns.AddRange(new DataGridViewColumn[] { this.colId, this.colChassi, this.colTipo });
-      this.gridPedidos.Dock = DockStyle.Fill;
-      this.gridPedidos.MultiSelect = false;
-      this.gridPedidos.ReadOnly = true;
-      this.gridPedidos.RowHeadersVisible = false;
-      this.gridPedidos.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-      this.gridPedidos.CellDoubleClick += this.btnSelecionar_Click;
+      gridPedidos.AllowUserToAddRows = false;
+      gridPedidos.AllowUserToDeleteRows = false;
+      gridPedidos.AutoGenerateColumns = false;
+      gridPedidos.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+      gridPedidos.Columns.AddRange(new DataGridViewColumn[] { colId, colChassi, colTipo });
+      gridPedidos.Dock = DockStyle.Fill;
+      gridPedidos.MultiSelect = false;
+      gridPedidos.ReadOnly = true;
+      gridPedidos.RowHeadersVisible = false;
+      gridPedidos.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+      gridPedidos.CellDoubleClick += btnSelecionar_Click;
 
-      this.colId.DataPropertyName = "Id";
-      this.colId.HeaderText = "Pedido";
+      colId.DataPropertyName = "Id";
+      colId.HeaderText = "Pedido";
 
-      this.colChassi.DataPropertyName = "Chassi";
-      this.colChassi.FillWeight = 200F;
-      this.colChassi.HeaderText = "Chassi";
+      colChassi.DataPropertyName = "Chassi";
+      colChassi.FillWeight = 200F;
+      colChassi.HeaderText = "Chassi";
 
-      this.colTipo.DataPropertyName = "Tipo";
-      this.colTipo.HeaderText = "Tipo de inspeção";
+      colTipo.DataPropertyName = "Tipo";
+      colTipo.HeaderText = "Tipo de inspeção";
 
-      this.pnlBotoes.AutoSize = true;
-      this.pnlBotoes.Controls.Add(this.btnCancelar);
-      this.pnlBotoes.Controls.Add(this.btnSelecionar);
-      this.pnlBotoes.Dock = DockStyle.Bottom;
-      this.pnlBotoes.FlowDirection = FlowDirection.RightToLeft;
+      pnlBotoes.AutoSize = true;
+      pnlBotoes.Controls.Add(btnCancelar);
+      pnlBotoes.Controls.Add(btnSelecionar);
+      pnlBotoes.Dock = DockStyle.Bottom;
+      pnlBotoes.FlowDirection = FlowDirection.RightToLeft;
 
-      this.btnCancelar.DialogResult = DialogResult.Cancel;
-      this.btnCancelar.Text = "Cancelar";
+      btnCancelar.DialogResult = DialogResult.Cancel;
+      btnCancelar.Text = "Cancelar";
 
-      this.btnSelecionar.Text = "Selecionar";
-      this.btnSelecionar.Click += this.btnSelecionar_Click;
+      btnSelecionar.Text = "Selecionar";
+      btnSelecionar.Click += btnSelecionar_Click;
 
-      this.AcceptButton = this.btnSelecionar;
-      this.CancelButton = this.btnCancelar;
-      this.ClientSize = new Size(480, 260);
-      this.Controls.Add(this.gridPedidos);
-      this.Controls.Add(this.pnlBotoes);
-      this.MinimizeBox = false;
-      this.StartPosition = FormStartPosition.CenterParent;
+      AcceptButton = btnSelecionar;
+      CancelButton = btnCancelar;
+      ClientSize = new Size(480, 260);
+      Controls.Add(gridPedidos);
+      Controls.Add(pnlBotoes);
+      MinimizeBox = false;
+      StartPosition = FormStartPosition.CenterParent;
 
-      ((ISupportInitialize)(this.gridPedidos)).EndInit();
-      this.pnlBotoes.ResumeLayout(false);
-      this.ResumeLayout(false);
+      ((ISupportInitialize)(gridPedidos)).EndInit();
+      pnlBotoes.ResumeLayout(false);
+      ResumeLayout(false);
     }
   }
 }

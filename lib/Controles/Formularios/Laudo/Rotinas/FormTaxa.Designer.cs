@@ -17,70 +17,70 @@ namespace ZenvaTro.OIC.Controles.Formularios.Rotinas
 
     private void InitializeComponent()
     {
-      this.gridTaxas = new DataGridView();
-      this.colId = new DataGridViewTextBoxColumn();
-      this.colValor = new DataGridViewTextBoxColumn();
-      this.colPago = new DataGridViewCheckBoxColumn();
-      this.pnlBotoes = new FlowLayoutPanel();
-      this.btnCancelar = new Button();
-      this.btnSelecionar = new Button();
-      this.btnGerar = new Button();
-      ((ISupportInitialize)(this.gridTaxas)).BeginInit();
-      this.pnlBotoes.SuspendLayout();
-      this.SuspendLayout();
+      gridTaxas = new DataGridView();
+      colId = new DataGridViewTextBoxColumn();
+      colValor = new DataGridViewTextBoxColumn();
+      colPago = new DataGridViewCheckBoxColumn();
+      pnlBotoes = new FlowLayoutPanel();
+      btnCancelar = new Button();
+      btnSelecionar = new Button();
+      btnGerar = new Button();
+      ((ISupportInitialize)(gridTaxas)).BeginInit();
+      pnlBotoes.SuspendLayout();
+      SuspendLayout();
 
-      this.gridTaxas.AllowUserToAddRows = false;
-      this.gridTaxas.AllowUserToDeleteRows = false;
-      this.gridTaxas.AutoGenerateColumns = false;
-      this.gridTaxas.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
-      this.gridTaxas.Columns.AddRange(new DataGridViewColumn[] { this.colId, this.colValor, this.colPago });
-      this.gridTaxas.Dock = DockStyle.Fill;
-      this.gridTaxas.MultiSelect = false;
-      this.gridTaxas.ReadOnly = true;
-      this.gridTaxas.RowHeadersVisible = false;
-      this.gridTaxas.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-      this.gridTaxas.CellDoubleClick += this.btnSelecionar_Click;
+      gridTaxas.AllowUserToAddRows = false;
+      gridTaxas.AllowUserToDeleteRows = false;
+      gridTaxas.AutoGenerateColumns = false;
+      gridTaxas.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+      gridTaxas.Columns.AddRange(new DataGridViewColumn[] { colId, colValor, colPago });
+      gridTaxas.Dock = DockStyle.Fill;
+      gridTaxas.MultiSelect = false;
+      gridTaxas.ReadOnly = true;
+      gridTaxas.RowHeadersVisible = false;
+      gridTaxas.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+      gridTaxas.CellDoubleClick += btnSelecionar_Click;
 
-      this.colId.DataPropertyName = "Id";
-      this.colId.HeaderText = "Taxa";
+      colId.DataPropertyName = "Id";
+      colId.HeaderText = "Taxa";
 
-      this.colValor.DataPropertyName = "Valor";
-      this.colValor.DefaultCellStyle.Format = "N2";
-      this.colValor.HeaderText = "Valor (R$)";
+      colValor.DataPropertyName = "Valor";
+      colValor.DefaultCellStyle.Format = "N2";
+      colValor.HeaderText = "Valor (R$)";
 
-      this.colPago.DataPropertyName = "Pago";
-      this.colPago.HeaderText = "Paga";
+      colPago.DataPropertyName = "Pago";
+      colPago.HeaderText = "Paga";
 
-      this.pnlBotoes.AutoSize = true;
-      this.pnlBotoes.Controls.Add(this.btnCancelar);
-      this.pnlBotoes.Controls.Add(this.btnSelecionar);
-      this.pnlBotoes.Controls.Add(this.btnGerar);
-      this.pnlBotoes.Dock = DockStyle.Bottom;
-      this.pnlBotoes.FlowDirection = FlowDirection.RightToLeft;
+      pnlBotoes.AutoSize = true;
+      pnlBotoes.Controls.Add(btnCancelar);
+      pnlBotoes.Controls.Add(btnSelecionar);
+      pnlBotoes.Controls.Add(btnGerar);
+      pnlBotoes.Dock = DockStyle.Bottom;
+      pnlBotoes.FlowDirection = FlowDirection.RightToLeft;
 
-      this.btnCancelar.DialogResult = DialogResult.Cancel;
-      this.btnCancelar.Text = "Cancelar";
+      btnCancelar.DialogResult = DialogResult.Cancel;
+      btnCancelar.Text = "Cancelar";
 
-      this.btnSelecionar.Text = "Selecionar";
-      this.btnSelecionar.Click += this.btnSelecionar_Click;
+      btnSelecionar.Text = "Selecionar";
+      btnSelecionar.Click += btnSelecionar_Click;
 
-      this.btnGerar.AutoSize = true;
-      this.btnGerar.Text = "Gerar nova taxa";
-      this.btnGerar.Click += this.btnGerar_Click;
+      btnGerar.AutoSize = true;
+      btnGerar.Text = "Gerar nova taxa";
+      btnGerar.Click += btnGerar_Click;
 
-      this.CancelButton = this.btnCancelar;
-      this.ClientSize = new Size(480, 280);
-      this.Controls.Add(this.gridTaxas);
-      this.Controls.Add(this.pnlBotoes);
-      this.MinimizeBox = false;
-      this.StartPosition = FormStartPosition.CenterParent;
-      this.Load += this.FormTaxa_Load;
+      CancelButton = btnCancelar;
+      ClientSize = new Size(480, 280);
+      Controls.Add(gridTaxas);
+      Controls.Add(pnlBotoes);
+      MinimizeBox = false;
+      StartPosition = FormStartPosition.CenterParent;
+      Load += FormTaxa_Load;
 
-      ((ISupportInitialize)(this.gridTaxas)).EndInit();
-      this.pnlBotoes.ResumeLayout(false);
-      this.pnlBotoes.PerformLayout();
-      this.ResumeLayout(false);
-      this.PerformLayout();
+      ((ISupportInitialize)(gridTaxas)).EndInit();
+      pnlBotoes.ResumeLayout(false);
+      pnlBotoes.PerformLayout();
+      ResumeLayout(false);
+      PerformLayout();
     }
   }
 }

@@ -19,86 +19,86 @@ namespace ZenvaTro.OIC.Controles.Formularios.Rotinas
 
     private void InitializeComponent()
     {
-      this.tlpPadrao = new TableLayoutPanel();
-      this.gridPadroes = new DataGridView();
-      this.colModelo = new DataGridViewTextBoxColumn();
-      this.colLocalChassi = new DataGridViewTextBoxColumn();
-      this.colLocalMotor = new DataGridViewTextBoxColumn();
-      this.grpChassi = new GroupBox();
-      this.picChassi = new PictureBox();
-      this.grpMotor = new GroupBox();
-      this.picMotor = new PictureBox();
-      this.btnFechar = new Button();
-      this.tlpPadrao.SuspendLayout();
-      ((ISupportInitialize)(this.gridPadroes)).BeginInit();
-      this.grpChassi.SuspendLayout();
-      ((ISupportInitialize)(this.picChassi)).BeginInit();
-      this.grpMotor.SuspendLayout();
-      ((ISupportInitialize)(this.picMotor)).BeginInit();
-      this.SuspendLayout();
+      tlpPadrao = new TableLayoutPanel();
+      gridPadroes = new DataGridView();
+      colModelo = new DataGridViewTextBoxColumn();
+      colLocalChassi = new DataGridViewTextBoxColumn();
+      colLocalMotor = new DataGridViewTextBoxColumn();
+      grpChassi = new GroupBox();
+      picChassi = new PictureBox();
+      grpMotor = new GroupBox();
+      picMotor = new PictureBox();
+      btnFechar = new Button();
+      tlpPadrao.SuspendLayout();
+      ((ISupportInitialize)(gridPadroes)).BeginInit();
+      grpChassi.SuspendLayout();
+      ((ISupportInitialize)(picChassi)).BeginInit();
+      grpMotor.SuspendLayout();
+      ((ISupportInitialize)(picMotor)).BeginInit();
+      SuspendLayout();
 
-      this.tlpPadrao.ColumnCount = 2;
-      this.tlpPadrao.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 60F));
-      this.tlpPadrao.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 40F));
-      this.tlpPadrao.RowCount = 2;
-      this.tlpPadrao.RowStyles.Add(new RowStyle(SizeType.Percent, 50F));
-      this.tlpPadrao.RowStyles.Add(new RowStyle(SizeType.Percent, 50F));
-      this.tlpPadrao.Controls.Add(this.gridPadroes, 0, 0);
-      this.tlpPadrao.SetRowSpan(this.gridPadroes, 2);
-      this.tlpPadrao.Controls.Add(this.grpChassi, 1, 0);
-      this.tlpPadrao.Controls.Add(this.grpMotor, 1, 1);
-      this.tlpPadrao.Dock = DockStyle.Fill;
+      tlpPadrao.ColumnCount = 2;
+      tlpPadrao.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 60F));
+      tlpPadrao.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 40F));
+      tlpPadrao.RowCount = 2;
+      tlpPadrao.RowStyles.Add(new RowStyle(SizeType.Percent, 50F));
+      tlpPadrao.RowStyles.Add(new RowStyle(SizeType.Percent, 50F));
+      tlpPadrao.Controls.Add(gridPadroes, 0, 0);
+      tlpPadrao.SetRowSpan(gridPadroes, 2);
+      tlpPadrao.Controls.Add(grpChassi, 1, 0);
+      tlpPadrao.Controls.Add(grpMotor, 1, 1);
+      tlpPadrao.Dock = DockStyle.Fill;
 
-      this.gridPadroes.AllowUserToAddRows = false;
-      this.gridPadroes.AllowUserToDeleteRows = false;
-      this.gridPadroes.AutoGenerateColumns = false;
-      this.gridPadroes.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
-      this.gridPadroes.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.AllCells;
-      this.gridPadroes.Columns.AddRange(new DataGridViewColumn[] { this.colModelo, this.colLocalChassi, this.colLocalMotor });
-      this.gridPadroes.DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-      this.gridPadroes.Dock = DockStyle.Fill;
-      this.gridPadroes.ReadOnly = true;
-      this.gridPadroes.RowHeadersVisible = false;
+      gridPadroes.AllowUserToAddRows = false;
+      gridPadroes.AllowUserToDeleteRows = false;
+      gridPadroes.AutoGenerateColumns = false;
+      gridPadroes.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+      gridPadroes.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.AllCells;
+      gridPadroes.Columns.AddRange(new DataGridViewColumn[] { colModelo, colLocalChassi, colLocalMotor });
+      gridPadroes.DefaultCellStyle.WrapMode = DataGridViewTriState.True;
+      gridPadroes.Dock = DockStyle.Fill;
+      gridPadroes.ReadOnly = true;
+      gridPadroes.RowHeadersVisible = false;
 
-      this.colModelo.DataPropertyName = "Modelo";
-      this.colModelo.HeaderText = "Modelo";
+      colModelo.DataPropertyName = "Modelo";
+      colModelo.HeaderText = "Modelo";
 
-      this.colLocalChassi.DataPropertyName = "LocalChassi";
-      this.colLocalChassi.HeaderText = "Local do chassi";
+      colLocalChassi.DataPropertyName = "LocalChassi";
+      colLocalChassi.HeaderText = "Local do chassi";
 
-      this.colLocalMotor.DataPropertyName = "LocalMotor";
-      this.colLocalMotor.HeaderText = "Local do motor";
+      colLocalMotor.DataPropertyName = "LocalMotor";
+      colLocalMotor.HeaderText = "Local do motor";
 
-      this.grpChassi.Controls.Add(this.picChassi);
-      this.grpChassi.Dock = DockStyle.Fill;
+      grpChassi.Controls.Add(picChassi);
+      grpChassi.Dock = DockStyle.Fill;
 
-      this.picChassi.Dock = DockStyle.Fill;
-      this.picChassi.SizeMode = PictureBoxSizeMode.Zoom;
+      picChassi.Dock = DockStyle.Fill;
+      picChassi.SizeMode = PictureBoxSizeMode.Zoom;
 
-      this.grpMotor.Controls.Add(this.picMotor);
-      this.grpMotor.Dock = DockStyle.Fill;
+      grpMotor.Controls.Add(picMotor);
+      grpMotor.Dock = DockStyle.Fill;
 
-      this.picMotor.Dock = DockStyle.Fill;
-      this.picMotor.SizeMode = PictureBoxSizeMode.Zoom;
+      picMotor.Dock = DockStyle.Fill;
+      picMotor.SizeMode = PictureBoxSizeMode.Zoom;
 
-      this.btnFechar.DialogResult = DialogResult.Cancel;
-      this.btnFechar.Dock = DockStyle.Bottom;
-      this.btnFechar.Text = "Fechar";
+      btnFechar.DialogResult = DialogResult.Cancel;
+      btnFechar.Dock = DockStyle.Bottom;
+      btnFechar.Text = "Fechar";
 
-      this.CancelButton = this.btnFechar;
-      this.ClientSize = new Size(900, 560);
-      this.Controls.Add(this.tlpPadrao);
-      this.Controls.Add(this.btnFechar);
-      this.MinimizeBox = false;
-      this.StartPosition = FormStartPosition.CenterParent;
+      CancelButton = btnFechar;
+      ClientSize = new Size(900, 560);
+      Controls.Add(tlpPadrao);
+      Controls.Add(btnFechar);
+      MinimizeBox = false;
+      StartPosition = FormStartPosition.CenterParent;
 
-      this.tlpPadrao.ResumeLayout(false);
-      ((ISupportInitialize)(this.gridPadroes)).EndInit();
-      this.grpChassi.ResumeLayout(false);
-      ((ISupportInitialize)(this.picChassi)).EndInit();
-      this.grpMotor.ResumeLayout(false);
-      ((ISupportInitialize)(this.picMotor)).EndInit();
-      this.ResumeLayout(false);
+      tlpPadrao.ResumeLayout(false);
+      ((ISupportInitialize)(gridPadroes)).EndInit();
+      grpChassi.ResumeLayout(false);
+      ((ISupportInitialize)(picChassi)).EndInit();
+      grpMotor.ResumeLayout(false);
+      ((ISupportInitialize)(picMotor)).EndInit();
+      ResumeLayout(false);
     }
   }
 }

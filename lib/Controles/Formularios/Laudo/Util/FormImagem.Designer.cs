@@ -10,19 +10,19 @@ namespace ZenvaTro.OIC.Controles.Formularios.Util
 
     private void InitializeComponent()
     {
-      this.picImagem = new PictureBox();
-      ((ISupportInitialize)(this.picImagem)).BeginInit();
-      this.SuspendLayout();
+      picImagem = new PictureBox();
+      ((ISupportInitialize)(picImagem)).BeginInit();
+      SuspendLayout();
 
-      this.picImagem.Dock = DockStyle.Fill;
-      this.picImagem.SizeMode = PictureBoxSizeMode.Zoom;
+      picImagem.Dock = DockStyle.Fill;
+      picImagem.SizeMode = PictureBoxSizeMode.Zoom;
 
-      this.ClientSize = new Size(800, 600);
-      this.Controls.Add(this.picImagem);
-      this.StartPosition = FormStartPosition.CenterParent;
+      ClientSize = new Size(800, 600);
+      Controls.Add(picImagem);
+      StartPosition = FormStartPosition.CenterParent;
 
-      ((ISupportInitialize)(this.picImagem)).EndInit();
-      this.ResumeLayout(false);
+      ((ISupportInitialize)(picImagem)).EndInit();
+      ResumeLayout(false);
     }
   }
 }
