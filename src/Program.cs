@@ -11,7 +11,6 @@ using ZenvaTro.OIC.Controles.Dialogos;
 using ZenvaTro.OIC.Controles.Formularios;
 using ZenvaTro.OIC.Controles.Formularios.Autenticacao;
 using ZenvaTro.OIC.Controles.Formularios.Configuracoes;
-using ZenvaTro.OIC.Controles.Formularios.Historicos;
 using ZenvaTro.OIC.Controles;
 using ZenvaTro.OIC.Negocio;
 using ZenvaTro.OIC.Negocio.Enums;

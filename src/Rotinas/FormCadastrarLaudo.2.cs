@@ -7,13 +7,12 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
   using GeradorLaudoSiscsvDominio;
   using GeradorLaudoSiscsvHtml;
   using UGC.Comum.Negocio.Dominio;
-  using ZenvaTro.OIC.Controles.Controles;
   using ZenvaTro.OIC.Controles.Dialogos;
   using ZenvaTro.OIC.Controles.Formularios;
-  using ZenvaTro.OIC.Servicos.Entrada;
+  using ZenvaTro.OIC.Controles.Web;
   using Negocio = ZenvaTro.OIC.Negocio;
-  using ZenvaTro.OIC.Negocio.Collections;
   using ZenvaTro.OIC.Negocio.Enums;
+  using ZenvaTro.OIC.Negocio.Properties;
 
   public partial class FormCadastrarLaudo : FormConfiguracao
   {
@@ -180,6 +179,36 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
       return dados;
     }
 
+    private void VisualizaImpressao()
+    {
+      // The preview is generated only while the preview tab is selected.
+      if (this.tabControl1.SelectedTab != this.tbpVisualizacao)
+        return;
+      ExecutaMetodo("Gerando visualização do laudo", () =>
+      {
+        if (this.planilhaTeste1.CondicoesMarcadas != null)
+        {
+          this._inspecao.Condicoes = this.planilhaTeste1.CondicoesMarcadas;
+          // With no conditions marked, the previous Conforme value is kept.
+          this._inspecao.Conforme = this._inspecao.Condicoes.FirstOrDefault(x => x.Resultado == Negocio.CondicaoVistoria.EnResultado.Reprovado) == null;
+        }
+        try
+        {
+          // GetFullPath: under Mono the common program files folder is "", so the preview goes
+          // under the working folder.
+          var diretorioBase = System.IO.Path.GetFullPath(System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonProgramFiles), "zenvatro"));
+          new GeradorHtml().GeraHtml(GeraDados(), diretorioBase + "\\");
+          this._browserControl ??= new BrowserControl(this.wbbVisualizacao);
+          this.wbbVisualizacao.Url = new Uri(System.IO.Path.Combine(diretorioBase, "siscsv_index.html"));
+        }
+        catch (Exception)
+        {
+          // GeraDados needs the destination and an extra photo.
+          Dialogo.MostraAlerta("Não foi possível gerar a visualização do laudo. Verifique o preenchimento do formulário.");
+        }
+      });
+    }
+
     private bool ValidaFormulario(bool validarMarcaModelo, bool validarFotosExtras)
     {
       // Errors from the previous pass are cleared first, so only the fields failing now keep their
@@ -282,7 +311,9 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
     private bool ValidarFotosExtra(bool validarFotosExtras)
     {
       bool valida = true;
-      if ((this._inspecao.InspecaoMovelLaudo.FotosExtra == null))
+      // A missing photo comes back as the one no_image placeholder, and no extra photo as an empty
+      // list.
+      if (this._inspecao.InspecaoMovelLaudo.FotosExtra.Count == 0)
       {
         valida = false;
         this.errorProvider1.SetError(picExtra, "Anexe a foto extra.");
@@ -294,7 +325,7 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
         this.errorProvider1.SetError(txtDescricaoFotoExtra, "Digite a descrição da foto extra.");
       }
 
-      if ((this._inspecao.InspecaoMovelLaudo.FotoCRLV == null))
+      if (this._inspecao.InspecaoMovelLaudo.FotoCRLV == Resources.no_image)
       {
         valida = false;
         this.errorProvider1.SetError(picCRLV, "Anexe a foto do CRLV.");
@@ -312,13 +343,13 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
       // photo, its description and the CRLV photo are always required.
       if (validarFotosExtras)
       {
-        if ((this._inspecao.InspecaoMovelLaudo.FotoHodometro == null))
+        if (this._inspecao.InspecaoMovelLaudo.FotoHodometro == Resources.no_image)
         {
           valida = false;
           this.errorProvider1.SetError(picHodometro, "Anexe a foto do hodômetro.");
         }
 
-        if ((this._inspecao.InspecaoMovelLaudo.FotoPlacaLacre == null))
+        if (this._inspecao.InspecaoMovelLaudo.FotoPlacaLacre == Resources.no_image)
         {
           valida = false;
           this.errorProvider1.SetError(picPlacaLacre, "Anexe a foto da placa/lacre.");
@@ -331,12 +362,13 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
     private bool ValidarFotosMotorChassi()
     {
       bool valida = true;
-      if ((this._inspecao.InspecaoMovelLaudo.FotoChassi == null))
+      // A missing photo comes back as the one no_image placeholder.
+      if (this._inspecao.InspecaoMovelLaudo.FotoChassi == Resources.no_image)
       {
         valida = false;
         this.errorProvider1.SetError(this.picChassi, "Anexe a foto do chassi.");
       }
-      if ((this._inspecao.InspecaoMovelLaudo.FotoMotor == null))
+      if (this._inspecao.InspecaoMovelLaudo.FotoMotor == Resources.no_image)
       {
         valida = false;
         this.errorProvider1.SetError(this.picMotor, "Anexe a foto do motor.");
@@ -452,6 +484,50 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
       }
 
       return valida;
+    }
+
+    private void ValidarRenavam()
+    {
+      // An empty field clears the value without an error; the send's validation asks for it.
+      if (string.IsNullOrEmpty(this.mskRenavam.Text.Trim()))
+        this._inspecao.Renavam = null;
+      else if (!NumeroRENAVAM.Validar(this.mskRenavam.Text.Trim()))
+      {
+        this.errorProvider1.SetError(this.mskRenavam, "Número de RENAVAM inválido");
+        this._inspecao.Renavam = null;
+      }
+      else
+      {
+        this.errorProvider1.SetError(this.mskRenavam, string.Empty);
+        this._inspecao.Renavam = this.mskRenavam.Text;
+      }
+    }
+
+    private void ValidarChassi()
+    {
+      string chassi = this.mskChassi.Text.Trim();
+      if (string.IsNullOrEmpty(chassi))
+        this._inspecao.Chassi = null;
+      else if (!NumeroChassi.Validar(chassi))
+      {
+        this.errorProvider1.SetError(this.mskChassi, "Número de chassi inválido");
+        this._inspecao.Chassi = null;
+      }
+      else
+      {
+        this.errorProvider1.SetError(this.mskChassi, string.Empty);
+        this._inspecao.Chassi = chassi;
+      }
+    }
+
+    private bool ValidarAnaliseProcede(bool validarMarcaModelo)
+    {
+      // Only the send asks for the verdict, and only when the ECV analyses with Procede (the
+      // analysis exists then); sending for analysis validates without it.
+      if (!validarMarcaModelo || this._analiseProcede == null || this._analiseProcede.DataHoraParecer != null)
+        return true;
+      this.errorProvider1.SetError(this.lblParecerProcede, "Envie o laudo para a análise Procede e receba o parecer.");
+      return false;
     }
 
     private bool ValidarOS()

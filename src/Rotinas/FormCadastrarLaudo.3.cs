@@ -1,9 +1,7 @@
 using System;
 using ZenvaTro.OIC.Controles.Dialogos;
-using ZenvaTro.OIC.Controles.Formularios.Configuracao;
 using ZenvaTro.OIC.Controles.Formularios.Consultas;
 using ZenvaTro.OIC.Controles.Formularios.Rotinas;
-using ZenvaTro.OIC.Controles.Relatorios.Fichas;
 
 using ZenvaTro.OIC.Negocio;
 using UGC.Comum.Negocio.Dominio;
@@ -12,8 +10,6 @@ using ZenvaTro.OIC.Negocio.Enums;
 using ZenvaTro.OIC.Uteis;
 using ZenvaTro.OIC.Uteis.exception;
 using ZenvaTro.OIC.Controles.Formularios;
-using System.Collections.Generic;
-using System.Threading;
 using ZenvaTro.OIC.Controles;
 using System.Drawing;
 
@@ -619,6 +615,18 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
             ConsultarUltimoLaudoThread();
             // Starts after the background checks are launched. Those run on their own threads.
             timerAnalise.Start();
+        }
+
+        private void bs_BindingComplete(object sender, BindingCompleteEventArgs e)
+        {
+            // A value the report can't take marks its control.
+            if (e.BindingCompleteState != BindingCompleteState.Success && e.Binding != null)
+                errorProvider1.SetError(e.Binding.Control, e.ErrorText);
+        }
+
+        private void bs_DataError(object sender, BindingManagerDataErrorEventArgs e)
+        {
+            Dialogo.MostraAlerta(e.Exception.Message);
         }
 
         private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)

@@ -1,10 +1,6 @@
 using System;
-using System.ComponentModel;
-using System.Drawing;
-using System.Drawing.Imaging;
 using System.Windows.Forms;
 using ZenvaTro.OIC.Controles.Formularios;
-using ZenvaTro.OIC.Negocio;
 
 namespace ZenvaTro.OIC.CertificadosECV.Rotinas
 {

@@ -1,31 +1,20 @@
+using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using ZALDENEX.Comum.Negocio.Dominio;
-using ZALDENEX.Comum.Servicos.Dominio;
 using ZenvaTro.OIC.Controles.Controles;
 using ZenvaTro.OIC.Controles.Dialogos;
 using ZenvaTro.OIC.Controles.Formularios;
+using ZenvaTro.OIC.Controles.Formularios.Autenticacao;
 using ZenvaTro.OIC.Controles.Formularios.Consultas;
 using ZenvaTro.OIC.Controles.Formularios.Util;
 using ZenvaTro.OIC.Controles.Formularios.Rotinas;
 using ZenvaTro.OIC.Controles.Web;
-using ZenvaTro.OIC.Geradores.Saida;
 using ZenvaTro.OIC.Negocio;
 using ZenvaTro.OIC.Negocio.Enums;
-using ZenvaTro.OIC.Negocio.Traducoes;
-using ZenvaTro.OIC.Servicos.ZALDENEX;
 using ZenvaTro.OIC.Uteis.exception;
-using ZenvaTro.OIC.Controles.Formularios.Base;
-using ZenvaTro.OIC.Controles.Controles.Combobox;
-using ZenvaTro.OIC.Servicos.WebApi.Models;
-using ZenvaTro.OIC.Servicos.WebApi.Models.Enums;
-using ZenvaTro.OIC.Servicos.WebApi.Base;
-using ZenvaTro.OIC.Servicos.WebApi.Repositorios;
-using ZenvaTro.OIC.Servicos.WebApi.Client;
 using ZenvaTro.OIC.Uteis;
 
 namespace ZenvaTro.OIC.CertificadosECV.Rotinas {
@@ -368,6 +357,62 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas {
 			lblIdentificacao.Text = _inspecao.InspecaoMovelLaudo.IdentificadoPorPlaca ? placa : _inspecao.InspecaoMovelLaudo.Chassi.Valor;
 		}
 
+		void CorrigePlaca() {
+			var placa = PerguntarPlaca((string)_inspecao.InspecaoMovelLaudo.PlacaLogica);
+			if (placa == null)
+				return;
+			if (!NumeroPlaca.Validar(placa)) {
+				errorProvider1.SetError(btnCorrigirPlaca, "Digite uma placa válida.");
+				return;
+			}
+			errorProvider1.SetError(btnCorrigirPlaca, string.Empty);
+			// The movement keeps the corrected plate, so the panel and a reopened report show it too.
+			_inspecao.InspecaoMovelLaudo.Placa = new NumeroPlaca(placa).Valor;
+			_inspecao.InspecaoMovelLaudo.Salvar();
+			_inspecao.Placa = _inspecao.InspecaoMovelLaudo.PlacaLogica;
+			// The previous inspection of the corrected plate is brought back; with none, an alert says so
+			// and the data typed stays.
+			ExecutaMetodo(string.Empty, _inspecao.CopiarInspecaoAnterior);
+			MostraLegenda();
+			bsInspecao.ResetBindings(false);
+			bsMovimento.ResetBindings(false);
+			cmbTipo.SelectedItem = _inspecao.Tipo;
+			cmbCarrocaria.SelectedItem = _inspecao.Carrocaria;
+			cmbCategoriaVeiculo.SelectedItem = _inspecao.CategoriaVeiculo;
+			cmbCombustivel.SelectedItem = _inspecao.Combustivel;
+			cmbEspecie.SelectedItem = _inspecao.Especie;
+			cmbCor.SelectedItem = _inspecao.Cor;
+			var origem = _inspecao.Origem;
+			if (origem != null) {
+				cmbUFOrigem.SelectedItem = origem.UF;
+				cmbMunicipioOrigem.SelectedItem = origem;
+			}
+			// The registry checks, the last report and the analysis all depend on the plate.
+			VerificaLaudoThread();
+			ConsultarUltimoLaudoThread();
+			lnkLocalizarMotorChassi.Visible = _inspecao.Marca != null && Programa.ObterPodeAcessarOcchio();
+			DesabilitarAnalise();
+			InicializarAnalise(false);
+			EscreveIdentificacao();
+			ActiveControl = mskRenavam;
+		}
+
+		/// <summary>Asks for the plate; null when cancelled.</summary>
+		string PerguntarPlaca(string placaAtual) {
+			using (var form = new Form { Text = "Corrigir placa", FormBorderStyle = FormBorderStyle.FixedDialog, StartPosition = FormStartPosition.CenterParent,
+				MinimizeBox = false, MaximizeBox = false, ShowInTaskbar = false, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink }) {
+				var txtPlaca = new TextBox { Text = placaAtual, CharacterCasing = CharacterCasing.Upper, MaxLength = 8 };
+				var btnOK = new Button { Text = "OK", DialogResult = DialogResult.OK };
+				var btnCancelar = new Button { Text = "Cancelar", DialogResult = DialogResult.Cancel };
+				var painel = new FlowLayoutPanel { AutoSize = true, Padding = new Padding(6) };
+				painel.Controls.AddRange(new Control[] { new Label { Text = "Nova placa:", AutoSize = true, Anchor = AnchorStyles.Left }, txtPlaca, btnOK, btnCancelar });
+				form.Controls.Add(painel);
+				form.AcceptButton = btnOK;
+				form.CancelButton = btnCancelar;
+				return form.ShowDialog(this) == DialogResult.OK ? txtPlaca.Text : null;
+			}
+		}
+
 		void CarregaMunicipio(string siglaUF, ComboBox cmbMunicipio) {
 			var municipios = Municipio.BuscarTodosUF(siglaUF);
 			cmbMunicipio.DataSource = municipios;
@@ -402,13 +447,6 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas {
 		#region Validação
 
 		#region Métodos
-
-		static decimal GetSaldoTaxa(RetornoListarSaldoPorCNPJDTO saldoTaxa)
-		{
-		    // Returns the first balance in the list, or 0 when the list is empty; a null Retorno
-		    // would throw.
-		    return saldoTaxa.Retorno.Select(s => s.Saldo).FirstOrDefault();
-		}
 
 		void VerificaLaudo()
 		{
@@ -458,6 +496,62 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas {
 			Paralelo.RodaEmThread(ConsultarUltimoLaudo, null, null);
 		}
 
+		/// <summary>
+		/// Refreshes the requirements panel. Sending stays hidden while any requirement fails, and is
+		/// shown only once the vehicle validation has finished.
+		/// </summary>
+		void MostraAlertas()
+		{
+			if (_inspecao == null || _inspecao.InspecaoMovelLaudo == null)
+				return;
+
+			lblTempoRestante.Text = _inspecao.InspecaoMovelLaudo.TempoRestante(Certificado.ECV);
+			VerificaTempoExcedido();
+			var suspenso = Orgao.Instancia.Suspenso;
+			var vencido = Orgao.Instancia.DataValidade < DateTime.Today;
+			if (_bloqueado || _naoConforme || _excedido || suspenso || vencido || _erroValidarVeiculo)
+				DesabilitaSalvar();
+			else if (!_processandoValidacaoLaudo && _processouValidacaoLaudo)
+				HabilitaSalvar();
+
+			AlteraRotuloRequisito(lblTempoExcedido, _excedido ? "Tempo excedido para emissão" : "Tempo hábil para emissão");
+			AlteraIconeRequisito(lblTempoExcedido, _excedido);
+			lblTempoExcedido.Visible = true;
+			AlteraRotuloRequisito(lblECVInativa, suspenso ? "ECV inativa" : "ECV ativa");
+			AlteraIconeRequisito(lblECVInativa, suspenso);
+			lblECVInativa.Visible = true;
+			AlteraRotuloRequisito(lblCredenciamentoVencido, vencido ? "Credenciamento vencido" : "Credenciamento válido");
+			AlteraIconeRequisito(lblCredenciamentoVencido, vencido);
+			lblCredenciamentoVencido.Visible = true;
+			if (_processandoValidacaoLaudo)
+			{
+				lblValidacaoVeiculo.Visible = true;
+				lblValidacaoVeiculo.Text = "Validando veículo (SISCSV)";
+				lblValidacaoVeiculo.Image = null;
+				lblBloqueado.Visible = false;
+				lblNaoConformidade.Visible = false;
+			}
+			else if (_processouValidacaoLaudo || _erroValidarVeiculo)
+			{
+				lblValidacaoVeiculo.Visible = true;
+				toolTip2.SetToolTip(lblValidacaoVeiculo, _msgValidacaoVeiculo);
+				// The registry's own message, when there is one, replaces the generic text.
+				AlteraRotuloRequisito(lblValidacaoVeiculo, !string.IsNullOrEmpty(_msgValidacaoVeiculo) ? _msgValidacaoVeiculo :
+					_erroValidarVeiculo ? "Erro ao validar veículo" : "Veículo validado");
+				AlteraIconeRequisito(lblValidacaoVeiculo, _erroValidarVeiculo);
+				// Blocked and non-conformity are shown only from a validation that finished without error.
+				if (_processouValidacaoLaudo && !_erroValidarVeiculo)
+				{
+					AlteraRotuloRequisito(lblBloqueado, _bloqueado ? "Veículo com laudo bloqueado" : "Veículo sem laudo bloqueado");
+					AlteraIconeRequisito(lblBloqueado, _bloqueado);
+					lblBloqueado.Visible = true;
+					AlteraRotuloRequisito(lblNaoConformidade, _naoConforme ? "Veículo reprovado outra ECV" : "Veículo sem reprovação");
+					AlteraIconeRequisito(lblNaoConformidade, _naoConforme);
+					lblNaoConformidade.Visible = true;
+				}
+			}
+		}
+
 		#endregion
 
 		#endregion
@@ -484,6 +578,73 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas {
 
 		void HabilitaSalvar() {
 			btnCadastrar.Visible = true;
+		}
+
+		void SalvarLocalmente() {
+			if (ValidaFormulario(false, false)) {
+				_inspecao.SalvarLocalmente();
+				Dialogo.MostraInformacao("Laudo salvo localmente com sucesso!");
+				Close();
+			}
+		}
+
+		/// <summary>
+		/// Sends the report to the SISCSV registry signed by the inspector's fingerprint, then saves and
+		/// opens its PDF. The fingerprint is asked only after the form and the analysis pass.
+		/// </summary>
+		void SalvarZALDENEX() {
+			if (!ValidaFormulario(true, true) || !ConcluiuAnalise() || !ValidarUsuario())
+				return;
+			var enviado = false;
+			ExecutaMetodo("Enviando vistoria para o SISCSV", () => {
+				_inspecao.Vistoriador = _usuarioBiometria;
+				_inspecao.SalvarUGC();
+				enviado = true;
+			});
+			// Runs after the send attempt, successful or not.
+			FinalizarAnalise();
+			if (enviado) {
+				SalvarLaudo();
+				Close();
+			}
+		}
+
+		bool ValidarUsuario() {
+			// The fingerprint is read once per screen; later sends reuse the same inspector.
+			if (_usuarioBiometria == null)
+				using (var formBiometria = FormBiometria.FormBiometriaVistoriador()) {
+					formBiometria.ShowDialog();
+					_usuarioBiometria = formBiometria.Usuario;
+				}
+			if (_usuarioBiometria == null || _usuarioBiometria.NumeroDENATRAN == null)
+				return false;
+			AlteraRotuloRequisito(lblUsuarioLogado, _usuarioBiometria.Nome);
+			lblUsuarioLogado.Visible = true;
+			return true;
+		}
+
+		/// <summary>The report is already issued here, so a failure only tells where to print it from.</summary>
+		void SalvarLaudo() {
+			var pasta = ObterCaminhoSalvarCertificado("Escolha a pasta para salvar o laudo.");
+			if (string.IsNullOrEmpty(pasta))
+				return;
+			var numero = _inspecao.NumeroLaudo;
+			var digito = _inspecao.DigitoVerificador.GetValueOrDefault();
+			try {
+				var caminho = Path.Combine(pasta, "LaudoSISCSV" + numero + ".pdf");
+				Adobe.Exportar(caminho, InspecaoLaudo.ObterLaudo(numero, digito));
+				// The annex is written only when the parameter asks for it and the report has one.
+				var anexo = Parametro.Instancia.ImprimirAnexoLaudoSISCSV ? InspecaoLaudo.ObterAnexoLaudo(numero, digito) : null;
+				var caminhoAnexo = Path.Combine(pasta, string.Format("LaudoSISCSV{0}-Anexo.pdf", numero));
+				if (anexo != null)
+					Adobe.Exportar(caminhoAnexo, anexo);
+				Adobe.Abrir(caminho);
+				if (anexo != null)
+					Adobe.Abrir(caminhoAnexo);
+			}
+			catch {
+				Dialogo.MostraAlerta("Erro na visualização do laudo. Para imprimir, acesse o menu Consultas > Consultar Laudo.");
+			}
 		}
 
 		#endregion
@@ -565,6 +726,24 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas {
 			}
 			// Focus moves to the invoice field whether or not an order was chosen.
 			ActiveControl = txtNF;
+		}
+
+		#endregion
+
+		#region Observação
+
+		void AcrescentarObservacao() {
+			// Skips the changes fired while the list is being filled.
+			if (!_carregou || cmbObservacao.SelectedIndex < 0)
+				return;
+			var observacao = string.IsNullOrEmpty(_inspecao.Observacao) ? cmbObservacao.SelectedValue.ToString()
+				: _inspecao.Observacao + Environment.NewLine + cmbObservacao.SelectedValue;
+			if (observacao.Length > 1000)
+				Dialogo.MostraAlerta("A observação deve conter no máximo 1000 caracteres.");
+			else {
+				_inspecao.Observacao = observacao;
+				bsInspecao.ResetBindings(false);
+			}
 		}
 
 		#endregion

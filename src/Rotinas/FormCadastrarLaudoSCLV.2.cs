@@ -58,6 +58,82 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
             ActiveControl = mskRenavam;
         }
 
+        private void CorrigePlaca()
+        {
+            var placa = PerguntarCorrecao("Corrigir placa", "Nova placa:", _inspecaoMovelLaudo.Placa);
+            if (placa == null)
+                return;
+
+            if (!NumeroPlaca.Validar(placa))
+            {
+                Dialogo.MostraAlerta("Digite uma placa válida.");
+                return;
+            }
+
+            // The movement keeps the corrected plate, so the panel and a reopened report show it too.
+            _inspecaoMovelLaudo.Placa = new NumeroPlaca(placa).Valor;
+            _inspecaoMovelLaudo.Salvar();
+            _inspecao.Placa = _inspecaoMovelLaudo.PlacaLogica;
+            CorrigirIdentificacao();
+        }
+
+        private void CorrigirChassi()
+        {
+            var chassi = PerguntarCorrecao("Corrigir chassi", "Novo chassi:", _inspecaoMovelLaudo.Chassi.Valor);
+            if (chassi == null)
+                return;
+
+            chassi = chassi.Trim().ToUpper();
+            if (!NumeroChassi.Validar(chassi))
+            {
+                Dialogo.MostraAlerta("Digite um chassi válido.");
+                return;
+            }
+
+            _inspecaoMovelLaudo.Chassi = chassi;
+            _inspecaoMovelLaudo.Salvar();
+            _inspecao.Chassi = chassi;
+            CorrigirIdentificacao();
+        }
+
+        /// <summary>
+        /// Reloads the previous inspection of the corrected vehicle. Without one the data typed
+        /// stays, and only the identification and the vehicle validation are refreshed.
+        /// </summary>
+        private void CorrigirIdentificacao()
+        {
+            try
+            {
+                Corrigir();
+            }
+            catch (NegocioException)
+            {
+                bsInspecao.ResetBindings(false);
+                VerificaLaudoThread();
+                DesabilitarAnalise();
+                InicializarAnalise(false);
+                EscreveIdentificacao();
+            }
+        }
+
+        /// <summary>Asks for the corrected value in a small dialog; null when cancelled.</summary>
+        private string PerguntarCorrecao(string titulo, string rotulo, string valorAtual)
+        {
+            using (var form = new Form { Text = titulo, FormBorderStyle = FormBorderStyle.FixedDialog, StartPosition = FormStartPosition.CenterParent,
+                MinimizeBox = false, MaximizeBox = false, ShowInTaskbar = false, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink })
+            {
+                var txtValor = new TextBox { Text = valorAtual, CharacterCasing = CharacterCasing.Upper, Width = 200 };
+                var btnOK = new Button { Text = "OK", DialogResult = DialogResult.OK };
+                var btnCancelar = new Button { Text = "Cancelar", DialogResult = DialogResult.Cancel };
+                var painel = new FlowLayoutPanel { AutoSize = true, Padding = new Padding(6) };
+                painel.Controls.AddRange(new Control[] { new Label { Text = rotulo, AutoSize = true, Anchor = AnchorStyles.Left }, txtValor, btnOK, btnCancelar });
+                form.Controls.Add(painel);
+                form.AcceptButton = btnOK;
+                form.CancelButton = btnCancelar;
+                return form.ShowDialog(this) == DialogResult.OK ? txtValor.Text : null;
+            }
+        }
+
         private void DesabilitaSalvar()
         {
             btnCadastrar.Visible = false;
@@ -351,6 +427,37 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
             }
         }
 
+        private void VerificaTempoExcedido()
+        {
+            _excedido = _inspecao.InspecaoMovelLaudo.TempoExcedido(Certificado.SCLV);
+        }
+
+        /// <summary>
+        /// Runs on a worker thread. The registry's answer comes through the ref flags, which keep
+        /// what it wrote even when it then throws with its message.
+        /// </summary>
+        private void VerificaLaudo()
+        {
+            _processandoValidacaoLaudo = true;
+            _erroValidarVeiculo = false;
+            _msgValidacaoVeiculo = string.Empty;
+            try
+            {
+                _inspecao.InspecaoMovelLaudo.ValidaVeiculo(ref _naoConforme, ref _bloqueado, ref _processouValidacaoLaudo);
+            }
+            catch (NegocioException ne)
+            {
+                _erroValidarVeiculo = true;
+                _msgValidacaoVeiculo = ne.Message;
+            }
+        }
+
+        private void VerificaLaudoThread()
+        {
+            // Any other failure also counts as a validation error; the in-progress flag is always cleared.
+            Paralelo.RodaEmThread(VerificaLaudo, () => { _erroValidarVeiculo = true; }, () => { _processandoValidacaoLaudo = false; });
+        }
+
         /// <summary>
         /// Does nothing until an inspection with mobile-inspection data exists. Saving stays hidden
         /// while any blocking condition holds, and it is shown only after validation has finished
@@ -435,7 +542,7 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
             if (_inspecao.Servicos != null)
             {
                 _inspecao.Servicos.Clear();
-                foreach (Servico servico in clbServico.CheckedItems)
+                foreach (Negocio.Servico servico in clbServico.CheckedItems)
                 {
                     _inspecao.Servicos.Add(servico);
                 }

@@ -9,8 +9,7 @@ using ZenvaTro.OIC.Controles.Formularios;
 using ZenvaTro.OIC.Negocio;
 using UGC.Comum.Negocio.Dominio;
 using ZenvaTro.OIC.Negocio.Enums;
-using ZenvaTro.OIC.ServicosExternos;
-using TipoMidia = ZenvaTro.OIC.Negocio.Midia.EnTipo;
+using Vistoria = GeradorLaudoSclvDominio.Vistoria;
 
 namespace ZenvaTro.OIC.CertificadosECV.Rotinas
 {

@@ -1,27 +1,19 @@
 #region [ USING ]
-using Dixa.Net;
-using GeradorLaudo.Dominio;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using UGC.Comum.Negocio.Dominio;
-using UGC.Comum.Negocio.Enums;
 using ZenvaTro.OIC.Controles.Dialogos;
+using ZenvaTro.OIC.Controles.Formularios;
 using ZenvaTro.OIC.Controles.Formularios.Autenticacao;
 using ZenvaTro.OIC.Controles.Formularios.Consultas;
-using ZenvaTro.OIC.Controles.Formularios.Ensaios;
 using ZenvaTro.OIC.Controles.Formularios.Rotinas;
-using ZenvaTro.OIC.Controles.Uteis.Geral;
 using ZenvaTro.OIC.Negocio;
 using ZenvaTro.OIC.Negocio.Enums;
-using ZenvaTro.OIC.Negocio.LaudoRemoto.Servicos;
 using ZenvaTro.OIC.Negocio.Properties;
-using ZenvaTro.OIC.Negocio.Retorno;
 using ZenvaTro.OIC.Uteis.exception;
-using ZenvaTro.OIC.Uteis.Sintegra;
-using ZenvaTro.OIC.Uteis.utils;
 #endregion
 
 namespace ZenvaTro.OIC.CertificadosECV.Rotinas
@@ -497,6 +489,93 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
             consulta.Codigo = _inspecao.Marca.Codigo;
             consulta.Nome = _inspecao.Marca.Nome;
             consulta.ShowDialog();
+        }
+        private void BuscarOS()
+        {
+            if (string.IsNullOrEmpty(_inspecaoMovelLaudo.PlacaLogica))
+            {
+                Dialogo.MostraAlerta("Informe uma placa válida!");
+                return;
+            }
+
+            List<OrdemServico> dados = null;
+            ExecutaMetodo("Consultando ordens de serviço do veículo",
+                () => { dados = OrdemServico.ListarOrdemServicoVeiculo(_inspecaoMovelLaudo.PlacaLogica); });
+            OrdemServico os = null;
+            // When the OS is paid after the report and the vehicle has none, a new one is created;
+            // otherwise the vehicle's orders are listed to choose from.
+            if (Parametro.Instancia.PagarOSAposEmissaoLaudo && (dados == null || !dados.Any()))
+            {
+                var formNovaOS = new FormNovaOS(_inspecaoMovelLaudo.PlacaLogica);
+                if (formNovaOS.ShowDialog() == DialogResult.OK)
+                    os = formNovaOS.Saida;
+            }
+            else
+            {
+                var form = new FormOrdemServico(dados, _inspecaoMovelLaudo.PlacaLogica, null, Certificado.SCLV);
+                if (form.ShowDialog() == DialogResult.OK)
+                    os = form.Saida;
+            }
+
+            if (os != null)
+            {
+                _inspecao.CopiarOrdemServico(os);
+                bsInspecao.ResetBindings(false);
+            }
+            ActiveControl = txtNF;
+        }
+        private void BuscaDadosProprietario()
+        {
+            FormCliente formCliente;
+            // CPF before CNPJ, and CNPJ before the name, pre-fill the customer search.
+            if (!string.IsNullOrEmpty(mskCPF.Text))
+                formCliente = new FormCliente(txtProprietario.Text, mskCPF.Text, null);
+            else if (!string.IsNullOrEmpty(mskCNPJ.Text))
+                formCliente = new FormCliente(txtProprietario.Text, null, mskCNPJ.Text);
+            else if (!string.IsNullOrEmpty(txtProprietario.Text))
+                formCliente = new FormCliente(txtProprietario.Text, null, null);
+            else
+                formCliente = new FormCliente();
+
+            if (formCliente.ShowDialog() == DialogResult.OK)
+            {
+                _inspecao.CopiarCliente(formCliente.Cliente);
+                bsInspecao.ResetBindings(false);
+                // A customer without a known municipality leaves the owner's municipality empty.
+                if (_inspecao.MunicipioProprietario == null)
+                    Dialogo.MostraAlerta("Município não cadastrado!");
+                else
+                {
+                    SelecionaMunicipioProprietario();
+                    ActiveControl = mskCEP;
+                }
+            }
+        }
+        private void BuscaDadosCEP()
+        {
+            var formConsultaCEP = new FormConsultaCEP(mskCEP.Text);
+            if (formConsultaCEP.ShowDialog() == DialogResult.OK && formConsultaCEP.Logradouro != null)
+            {
+                _inspecao.CopiarCEP(formConsultaCEP.Logradouro, formConsultaCEP.ManterEndereco);
+                bsInspecao.ResetBindings(false);
+                SelecionaMunicipioProprietario();
+                // With the street filled from the CEP, the number is what is typed next.
+                ActiveControl = formConsultaCEP.ManterEndereco ? (Control)mskTelefone : txtNumeroEnderecoProprietarioAtual;
+            }
+        }
+        /// <summary>The district of the owner's CEP, from the addresses known here.</summary>
+        private void BuscarBairro()
+        {
+            var logradouro = Logradouro.Buscar(_inspecao.CEP);
+            if (logradouro == null || string.IsNullOrEmpty(logradouro.Bairro))
+            {
+                lblObsBairroProprietarioAtual.Text = "Bairro não encontrado para o CEP. Digite o bairro.";
+                return;
+            }
+
+            lblObsBairroProprietarioAtual.Text = string.Empty;
+            _inspecao.Bairro = logradouro.Bairro;
+            bsInspecao.ResetBindings(false);
         }
         private void HabilitaEnvioDENATRAN()
         {

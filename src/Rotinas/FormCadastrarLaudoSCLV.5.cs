@@ -6,22 +6,14 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using UGC.Comum.Negocio.Dominio;
-using ZenvaTro.OIC.ComponentesWindows.Pickers;
 using ZenvaTro.OIC.Controles.Dialogos;
 using ZenvaTro.OIC.Controles.Formularios;
 using ZenvaTro.OIC.Controles.Formularios.Consultas;
-using ZenvaTro.OIC.Controles.Formularios.Rotinas.Pictures;
-using ZenvaTro.OIC.Dados.Utilidades;
-using ZenvaTro.OIC.Impressao;
-using ZenvaTro.OIC.MDI.Principal;
+using ZenvaTro.OIC.Controles.Formularios.Util;
 using ZenvaTro.OIC.Negocio;
-using ZenvaTro.OIC.Negocio.Autenticacao;
 using ZenvaTro.OIC.Negocio.Enums;
-using ZenvaTro.OIC.Negocio.Util;
 using ZenvaTro.OIC.Servicos;
-using ZenvaTro.OIC.Servicos.Imagen;
 using ZenvaTro.OIC.Servicos.SISCSV;
-using ZenvaTro.OIC.Servicos.SISCSV.Enums;
 using ZenvaTro.OIC.Servicos.UGC;
 using ZenvaTro.OIC.Uteis;
 using ZenvaTro.OIC.Uteis.exception;
@@ -436,6 +428,18 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
             // odometer" is ticked.
             nudQuilometragem.ReadOnly = chkSemKMHodometro.Checked;
             nudQuilometragem.Enabled = !chkSemKMHodometro.Checked;
+        }
+
+        private void bs_BindingComplete(object sender, BindingCompleteEventArgs e)
+        {
+            // A value the report can't take, or a control can't show, is told to the user.
+            if (e.BindingCompleteState != BindingCompleteState.Success)
+                Dialogo.MostraAlerta(e.ErrorText);
+        }
+
+        private void bs_DataError(object sender, BindingManagerDataErrorEventArgs e)
+        {
+            Dialogo.MostraAlerta(e.Exception.Message);
         }
 
         private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
@@ -910,6 +914,49 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
 
             MostraAlertas();
             VerificaCreditosThread();
+        }
+
+        private void VerificaCreditosThread()
+        {
+            // The ECV's fees at the DETRAN, read on a worker thread; a failure is only logged.
+            Paralelo.RodaEmThread(() =>
+            {
+                var taxas = Taxa.Listar(Orgao.Instancia.CNPJ, null);
+                var texto = string.Format("Taxas pagas: R$ {0:N2} | a pagar: R$ {1:N2}",
+                    taxas.Where(t => t.Pago).Sum(t => t.Valor), taxas.Where(t => !t.Pago).Sum(t => t.Valor));
+                RodaThreadControles(() => lblCreditos.Text = texto);
+            });
+        }
+
+        private void ZoomFoto(string legenda, Image imagem)
+        {
+            new FormImagem(legenda, imagem).ShowDialog();
+        }
+
+        private void AnexarFotoSemMotor()
+        {
+            _inspecaoMovelLaudo.AnexarFoto(TipoCategoriaFoto.MotorAusente, Parametro.FotoSemMotor);
+            bsInspecaoMovel.ResetBindings(false);
+        }
+
+        /// <summary>Appends the chosen standard remark to the observation, up to 1000 characters.</summary>
+        private void AcrescentarObservacao()
+        {
+            // Skips the changes fired while the list is filled, and the cleared selection below.
+            if (!_carregou || cmbObservacao.SelectedIndex < 0)
+                return;
+
+            var observacao = string.IsNullOrEmpty(_inspecao.Observacao) ? cmbObservacao.SelectedValue.ToString()
+                : _inspecao.Observacao + Environment.NewLine + cmbObservacao.SelectedValue;
+            if (observacao.Length > 1000)
+                Dialogo.MostraAlerta("A observação deve conter no máximo 1000 caracteres.");
+            else
+            {
+                _inspecao.Observacao = observacao;
+                bsInspecao.ResetBindings(false);
+            }
+            // Cleared so the same remark can be added again.
+            cmbObservacao.SelectedIndex = -1;
         }
 
         private void OnMskChassiTextChanged(object sender, EventArgs args)

@@ -5,34 +5,12 @@ using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using UGC.Comum.Negocio.Dominio;
 using ZenvaTro.OIC.Controles;
-using ZenvaTro.OIC.Uteis.utils;
-using ZenvaTro.OIC.Uteis.factories;
-using utils = ZenvaTro.OIC.Uteis.utils;
-using UteisHelper = ZenvaTro.OIC.Uteis.utils.UteisHelper;
 using exception = ZenvaTro.OIC.Uteis.exception;
 using ZenvaTro.OIC.Negocio;
-using ZenvaTro.OIC.Negocio.InspecaoMovelSoap;
 using ZenvaTro.OIC.Controles.Dialogos;
-using ZenvaTro.OIC.Controles.Componentes;
-using ZenvaTro.OIC.Controles.Componentes.Camera;
-using ZenvaTro.OIC.Controles.Util;
 using ZenvaTro.OIC.Controles.Formularios;
 using Servico = ZenvaTro.OIC.Servicos;
-using ZenvaTro.OIC.Negocio.Util;
-using ZenvaTro.OIC.Servicos.OCRVeiculo.GeradorLaudo;
-using ZenvaTro.OIC.Servicos.GeradorLaudo;
-using ZenvaTro.OIC.Negocio.Gerador.Util;
-using ZenvaTro.OIC.Servicos.OCRVeiculo.Comprovante;
-using ZenvaTro.OIC.Servicos.OCRVeiculo.GeradorLaudo.Mapeamento.SISCSV;
-using ZenvaTro.OIC.Negocio.PecasIrregulares;
-using ZenvaTro.OIC.Negocio.Mapeamento;
-using ZenvaTro.OIC.Controles.Formularios.Configuracao;
-using ZenvaTro.OIC.Controles.Painel;
 using ZenvaTro.OIC.Servicos;
-using ZenvaTro.OIC.Controles.Formularios.EnvioLotes;
-using Model.PagSeguro;
-using ZenvaTro.OIC.Controles.Formularios.Taxa;
-using ZenvaTro.OIC.Servicos.Upload;
 using ZenvaTro.OIC.Servicos.UGC;
 using ZenvaTro.OIC.Uteis.exception;
 using ZenvaTro.OIC.Controles.Formularios.Rotinas;
@@ -100,12 +78,12 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
 
         private byte[] GetFotoMotor()
         {
-            return ZenvaTro.OIC.Negocio.Util.ImagemHelper.ImageToBytes(_inspecaoMovelLaudo.FotoMotor);
+            return Uteis.Imagem.ImageToBytes(_inspecaoMovelLaudo.FotoMotor);
         }
 
         private byte[] GetFotoChassi()
         {
-            return ZenvaTro.OIC.Negocio.Util.ImagemHelper.ImageToBytes(_inspecaoMovelLaudo.FotoChassi);
+            return Uteis.Imagem.ImageToBytes(_inspecaoMovelLaudo.FotoChassi);
         }
 
         #endregion

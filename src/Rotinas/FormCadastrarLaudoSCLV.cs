@@ -14,7 +14,6 @@ using ZenvaTro.OIC.Negocio;
 using ZenvaTro.OIC.Servicos;
 using ZenvaTro.OIC.Servicos.UGC;
 using ZenvaTro.OIC.Uteis;
-using Veiculo = ZenvaTro.OIC.Negocio.Veiculo;
 
 namespace ZenvaTro.OIC.CertificadosECV.Rotinas
 {
@@ -485,6 +484,115 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
                 _usuarioBiometria = null;                
                 timerAlertas.Start();
             });
+        }
+
+        private void BindingControles()
+        {
+            bsInspecao.BindingComplete += bs_BindingComplete;
+            bsInspecao.DataError += bs_DataError;
+            // The (numero, digito) constructor loads the report before Inicializa. A new report is
+            // built here from the movement, so _inspecao.InspecaoMovelLaudo is _inspecaoMovelLaudo.
+            if (_inspecao == null)
+            {
+                _inspecaoMovelLaudo.CarregaObjeto();
+                _inspecao = new InspecaoLaudoSCLV(_inspecaoMovelLaudo);
+            }
+            bsInspecao.DataSource = _inspecao;
+            bsInspecaoMovel.DataSource = _inspecaoMovelLaudo;
+            // Each combo gets its own list, so their selections stay independent.
+            cmbUFPesquisa.DataSource = UF.BuscarTodos();
+            cmbUFPesquisa.ValueMember = "Sigla";
+            cmbUFPesquisa.SelectedItem = _inspecao.UFVeiculo ?? Orgao.Instancia.Municipio?.UF;
+            cmbUFVeiculo.DataSource = UF.BuscarTodos();
+            cmbUFVeiculo.ValueMember = "Sigla";
+            cmbUFVeiculo.SelectedItem = _inspecao.UFVeiculo;
+            cmbUFProprietarioAtual.DataSource = UF.BuscarTodos();
+            cmbUFProprietarioAtual.ValueMember = "Sigla";
+            cmbObservacao.DataSource = Observacao.BuscarTodos();
+            cmbObservacao.ValueMember = "Descricao";
+            // No remark selected, so choosing any of them appends it.
+            cmbObservacao.SelectedIndex = -1;
+            cmbTipo.DataSource = TipoVeiculo.BuscarTodos();
+            cmbTipo.ValueMember = "Nome";
+            cmbTipo.SelectedItem = _inspecao.Tipo;
+            cmbCarrocaria.DataSource = Carrocaria.BuscarTodos();
+            cmbCarrocaria.ValueMember = "Nome";
+            cmbCarrocaria.SelectedItem = _inspecao.Carrocaria;
+            cmbCategoriaVeiculo.DataSource = CategoriaVeiculo.BuscarTodos();
+            cmbCategoriaVeiculo.ValueMember = "Nome";
+            cmbCategoriaVeiculo.SelectedItem = _inspecao.CategoriaVeiculo;
+            cmbCombustivel.DataSource = Combustivel.BuscarTodos();
+            cmbCombustivel.ValueMember = "Nome";
+            cmbCombustivel.SelectedItem = _inspecao.Combustivel;
+            cmbEspecie.DataSource = Especie.BuscarTodos();
+            cmbEspecie.ValueMember = "Nome";
+            cmbEspecie.SelectedItem = _inspecao.Especie;
+            cmbCor.DataSource = Cor.BuscarTodos();
+            cmbCor.ValueMember = "Nome";
+            cmbCor.SelectedItem = _inspecao.Cor;
+            cmbApontamentos.DataSource = ApontamentoVistoria.BuscarTodos();
+            cmbApontamentos.SelectedItem = _inspecao.ApontamentoVistoria;
+            // Filled item by item (not through DataSource) so the checks survive the tab being shown.
+            clbServico.Items.Clear();
+            foreach (var servico in Servico.BuscarTodos())
+                clbServico.Items.Add(servico, _inspecao.Servicos.Contains(servico));
+            cmbCamera.DataSource = Camera.BuscarTodos();
+            SelecionaMunicipioProprietario();
+
+            ValidarTipoInspecaoMovel();
+            EscreveIdentificacao();
+            AtualizaFotosExtras();
+        }
+
+        /// <summary>
+        /// Shows the owner's municipality: its UF, that UF's municipalities, then the municipality
+        /// itself. Nothing changes when the report has none.
+        /// </summary>
+        private void SelecionaMunicipioProprietario()
+        {
+            var municipio = _inspecao.MunicipioProprietario;
+            if (municipio == null)
+                return;
+
+            cmbUFProprietarioAtual.SelectedItem = municipio.UF;
+            CarregaMunicipio(municipio.UF.Sigla, cmbMunicipioProprietario);
+            cmbMunicipioProprietario.SelectedItem = municipio;
+        }
+
+        private void EscreveIdentificacao()
+        {
+            lblIdentificacao.Text = _inspecaoMovelLaudo.IdentificadoPorPlaca ? _inspecaoMovelLaudo.PlacaLogica.Valor : _inspecaoMovelLaudo.Chassi.Valor;
+        }
+
+        private void CarregaMunicipio(string siglaUF, ComboBox cmbMunicipio)
+        {
+            cmbMunicipio.DataSource = Municipio.BuscarTodosUF(siglaUF);
+            cmbMunicipio.ValueMember = "Nome";
+            // No municipality of the new UF is picked until the user or the caller chooses one.
+            cmbMunicipio.SelectedItem = null;
+        }
+
+        private void MostraLegenda()
+        {
+            var cor = Color.White;
+            lblFundoAmarelo.Visible = false;
+            lblInspecaoAnterior.Visible = false;
+            // Data brought from a draft or a previous inspection is painted with the legend's colour.
+            if (_inspecao.CarregouAnterior)
+            {
+                lblFundoAmarelo.Visible = true;
+                lblInspecaoAnterior.Visible = true;
+                cor = lblFundoAmarelo.BackColor;
+            }
+            ColoreCampos(grpProprietario, cor);
+            ColoreCampos(grpInspecao, cor);
+        }
+
+        private void HabilitarIntegracaoOS()
+        {
+            // With OS integration on, the OS number comes only from the lookup button.
+            txtOS.Enabled = !Parametro.Instancia.IntegrarOSEmissaoLaudo;
+            btnOS.Visible = Parametro.Instancia.IntegrarOSEmissaoLaudo;
         }
 
         private void CarregarItensDeVistoriaDivergentes()

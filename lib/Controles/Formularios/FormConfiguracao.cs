@@ -75,7 +75,7 @@ namespace ZenvaTro.OIC.Controles.Formularios
     {
       var campo = (MaskedTextBox)sender;
       // Deferred: entering the field sets its own selection after this event.
-      if (campo.MaskedTextProvider.AssignedEditPositionCount == 0)
+      if (campo.MaskedTextProvider == null || campo.MaskedTextProvider.AssignedEditPositionCount == 0)
         BeginInvoke(new Action(() => campo.Select(0, 0)));
     }
   }
