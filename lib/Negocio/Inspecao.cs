@@ -125,7 +125,8 @@ namespace ZenvaTro.OIC.Negocio
     public string NumeroOS { get; set; }
     public Usuario Vistoriador { get; set; }
 
-    public string NumeroLaudo { get; set; }
+    // Empty until the registry assigns the number.
+    public string NumeroLaudo { get; set; } = string.Empty;
     public int? DigitoVerificador { get; set; }
     public SituacaoLaudo Situacao { get; set; }
 
