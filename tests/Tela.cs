@@ -18,6 +18,8 @@ namespace Tests
       var fila = new Queue<Action<Form>>(passos);
       Exception erro = null;
       Form ultimo = null;
+      // Disposed at the end: a form left linked to its owner crashes GDI+ when the test domain unloads.
+      var vistos = new List<Form> { form };
       var timer = new Timer { Interval = 300 };
       timer.Tick += (s, e) =>
       {
@@ -25,6 +27,7 @@ namespace Tests
         if (atual == null || atual == ultimo || !atual.Visible)
           return;
         ultimo = atual;
+        vistos.Add(atual);
         if (fila.Count == 0)
           return;
         Action<Form> passo = fila.Dequeue();
@@ -56,6 +59,7 @@ namespace Tests
       finally
       {
         timer.Dispose();
+        vistos.ForEach(f => f.Dispose());
       }
     }
 
@@ -125,8 +129,7 @@ namespace Tests
     {
       return f =>
       {
-        TreeView arvore = Todos<TreeView>(f).First();
-        arvore.GetType().GetProperty("SelectedPath", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(arvore, caminho);
+        ((FolderBrowserDialog)Campo<CommonDialog>(f, "owner")).SelectedPath = caminho;
         Botao(f, "OK").PerformClick();
       };
     }

@@ -3,7 +3,7 @@ using System.IO;
 
 namespace ZenvaTro.OIC.Uteis
 {
-  /// <summary>Writes lines to the local error log (log.txt beside the program, or LOG_DIR).</summary>
+  /// <summary>Writes lines to the local error log (log.txt beside the program, or in the folder ZENVATRO_DADOS names).</summary>
   public static class LogClass
   {
     public static string Arquivo =>

@@ -283,9 +283,10 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
       cmbMunicipioOrigem.DropDownStyle = ComboBoxStyle.DropDownList;
       cmbMunicipioOrigem.Width = 250;
       txtProprietario.DataBindings.Add("Text", bsInspecao, "Proprietario", true, aoAlterar);
-      mskCPF.DataBindings.Add("Text", bsInspecao, "CPF", true, aoAlterar);
-      mskCNPJ.DataBindings.Add("Text", bsInspecao, "CNPJ", true, aoAlterar);
-      mskCEP.DataBindings.Add("Text", bsInspecao, "CEP", true, aoAlterar);
+      // Masked fields push on leaving: while Mono repaints one its Text carries the prompts.
+      mskCPF.DataBindings.Add("Text", bsInspecao, "CPF", true);
+      mskCNPJ.DataBindings.Add("Text", bsInspecao, "CNPJ", true);
+      mskCEP.DataBindings.Add("Text", bsInspecao, "CEP", true);
       txtEndereco.DataBindings.Add("Text", bsInspecao, "Endereco", true, aoAlterar);
       mskTelefone.DataBindings.Add("Text", bsInspecao, "Telefone", true, aoAlterar);
       txtEmail.DataBindings.Add("Text", bsInspecao, "Email", true, aoAlterar);
@@ -362,7 +363,7 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
       lnkConsultarTentativas.LinkClicked += lnkConsultarTentativas_LinkClicked;
       Texto(label7, "Marca/Modelo");
       Texto(lblMarcaModelo, string.Empty);
-      mskRenavam.DataBindings.Add("Text", bsInspecao, "Renavam", true, aoAlterar);
+      mskRenavam.DataBindings.Add("Text", bsInspecao, "Renavam", true);
       lblNumeroConsultaBIN.DataBindings.Add("Text", bsInspecao, "NumeroConsultaBIN", true, nunca);
       lblMarcaModelo.DataBindings.Add("Text", bsInspecao, "Marca", true, nunca);
       Grupo(grpIdentificacao, "Identificação", Grade(3,

@@ -320,14 +320,14 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
         private void DesativarBotaoCadastrar() => btnCadastrar.Enabled = false;
 
         /// <summary>
-        /// The form is closed before the save-folder dialog opens, so the PDF is saved and opened
-        /// after the screen is gone; the report already exists at the traffic department at this
-        /// point.
+        /// The PDF is saved and opened before the form closes (closing disposes it, and the
+        /// save-folder dialog needs it as owner); the report already exists at the traffic
+        /// department at this point.
         /// </summary>
         private void FinalizarLaudo(byte[] laudo)
         {
-            Close();
             SalvarLaudo(laudo);
+            Close();
         }
 
         private byte[] EnviarUGC()
@@ -411,9 +411,9 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
             if (!string.IsNullOrEmpty(path))
             {
                 // The file name is the folder plus LaudoSCLV and the report number; for example,
-                // report 123 becomes "<folder>\LaudoSCLV123.pdf". An existing file with that name
-                // is written over if the export allows it.
-                path = string.Format("{0}\\LaudoSCLV{1}.pdf", path, _inspecao.NumeroLaudo);
+                // report 123 becomes "LaudoSCLV123.pdf" in the folder. An existing file with that
+                // name is written over if the export allows it.
+                path = Path.Combine(path, "LaudoSCLV" + _inspecao.NumeroLaudo + ".pdf");
 
                 try
                 {
