@@ -37,12 +37,6 @@ namespace Tests
       return mov;
     }
 
-    // Mono's folder dialog answers its own SelectedPath, not the tree's (which Tela.Pasta sets).
-    static Action<Form> Pasta(string caminho) => f =>
-    {
-      Tela.Campo<FolderBrowserDialog>(Tela.Todos<TreeView>(f).First(), "parentDialog").SelectedPath = caminho;
-      Tela.Botao(f, "OK").PerformClick();
-    };
 
     static T C<T>(Form f, string campo) => Tela.Campo<T>(f, campo);
 
@@ -108,7 +102,7 @@ namespace Tests
         f => { Preencher(f, renavam); Aba(f, "tabVeiculo"); Tela.Clicar("Gerar/selecionar taxa")(f); },
         Tela.Clicar("Gerar nova taxa"),
         f => Emitir(f, dedo),
-        Pasta(pasta),
+        Tela.Pasta(pasta),
         Tela.Responder("Erro na visualização"));
       LaudoCabecalho emitido = InspecaoLaudoSCLV.Buscar(new NumeroPlaca(mov.Placa), DateTime.Today, DateTime.Today).Single();
       LaudoRegistro registro = WSEnvioUGC.ObterLaudo(emitido.Numero);
@@ -123,7 +117,7 @@ namespace Tests
       Tela.Abrir(new FormCadastrarLaudoSCLV(emitido.Numero, emitido.DigitoVerificador),
         f => { Aba(f, "tabProprietario"); C<TextBox>(f, "txtProprietario").Text = "JOAO SANTOS"; Emitir(f, dedo); },
         Tela.Responder("Existe vistoria emitida", "Yes"),
-        Pasta(pasta),
+        Tela.Pasta(pasta),
         Tela.Responder("Erro na visualização"));
       Assert.Equal("C", WSEnvioUGC.ObterLaudo(emitido.Numero).Situacao);
       LaudoCabecalho novo = InspecaoLaudoSCLV.Buscar(new NumeroPlaca(mov.Placa), DateTime.Today, DateTime.Today).Single(l => l.Status == "E");

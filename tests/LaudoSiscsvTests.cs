@@ -88,8 +88,7 @@ namespace Tests
     public void EmiteLaudoPeloPainelDepoisDeSalvarLocalmente()
     {
       InspecaoMovel mov = Receber(out string renavam, out string chassi);
-      // Mono's folder dialog reaches only folders under the personal folder.
-      string nome = "DONO " + mov.Placa, pasta = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "laudos" + mov.Codigo);
+      string nome = "DONO " + mov.Placa, pasta = Path.Combine(Path.GetTempPath(), "laudos" + mov.Codigo);
       Directory.CreateDirectory(pasta);
       var vistoriador = new Usuario { Nome = "Vistoriador " + mov.Placa, NumeroDENATRAN = 4321, CodBinarioBiometriaDedo = "dedo-" + mov.Placa };
       vistoriador.Salvar();

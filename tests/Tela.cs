@@ -21,9 +21,18 @@ namespace Tests
       // Disposed at the end: a form left linked to its owner crashes GDI+ when the test domain unloads.
       var vistos = new List<Form> { form };
       var timer = new Timer { Interval = 300 };
+      DateTime limite = DateTime.Now.AddMinutes(2);
       timer.Tick += (s, e) =>
       {
         Form atual = Application.OpenForms.Cast<Form>().LastOrDefault();
+        if (erro == null && DateTime.Now > limite)
+          erro = new TimeoutException("A tela não terminou em 2 minutos.");
+        // After a failure, one form a tick is closed, the newest first, so each modal loop ends in turn.
+        if (erro != null)
+        {
+          atual?.Close();
+          return;
+        }
         if (atual == null || atual == ultimo || !atual.Visible)
           return;
         ultimo = atual;
@@ -41,9 +50,6 @@ namespace Tests
           catch (Exception ex)
           {
             erro = ex;
-            timer.Stop();
-            foreach (Form aberto in Application.OpenForms.Cast<Form>().Reverse().ToList())
-              aberto.Close();
           }
         }));
       };

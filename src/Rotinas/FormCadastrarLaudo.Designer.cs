@@ -283,7 +283,7 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
       cmbMunicipioOrigem.DropDownStyle = ComboBoxStyle.DropDownList;
       cmbMunicipioOrigem.Width = 250;
       txtProprietario.DataBindings.Add("Text", bsInspecao, "Proprietario", true, aoAlterar);
-      // Masked fields push on leaving: while Mono repaints one its Text carries the prompts.
+      // Masked fields write on validation: under Mono their Text read while it changes holds the prompt characters.
       mskCPF.DataBindings.Add("Text", bsInspecao, "CPF", true);
       mskCNPJ.DataBindings.Add("Text", bsInspecao, "CNPJ", true);
       mskCEP.DataBindings.Add("Text", bsInspecao, "CEP", true);
