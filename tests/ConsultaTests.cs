@@ -34,6 +34,20 @@ namespace Tests
     static string Pasta(string placa) => Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), placa)).FullName;
 
     [Fact]
+    public void PesquisaComErroNoFiltroNaoBusca()
+    {
+      Tela.Abrir(new ZenvaTro.OIC.CertificadosECV.Relatorios.FormRelatorioLaudoSISCSV(), c =>
+      {
+        Tela.Campo<DateTimePicker>(c, "dtpInspecaoInicio").Value = System.DateTime.Today.AddDays(1);
+        Pesquisar(c, "mskPlaca", "AB");
+        Assert.NotEmpty(Tela.Campo<ErrorProvider>(c, "errorProvider1").GetError(Tela.Campo<Control>(c, "mskPlaca")));
+        Assert.NotEmpty(Tela.Campo<ErrorProvider>(c, "errorProvider1").GetError(Tela.Campo<Control>(c, "dtpInspecaoInicio")));
+        Assert.Equal(0, Grade(c).Rows.Count);
+        c.Close();
+      });
+    }
+
+    [Fact]
     public void PesquisaExportaECancelaLaudoSISCSV()
     {
       InicioTests.Registrar(false);

@@ -132,6 +132,35 @@ namespace Tests
       Directory.Delete(pasta, true);
     }
 
+    [Fact]
+    public void ClienteECEPConsultadosVaoParaOLaudo()
+    {
+      InspecaoMovel mov = Receber(out _, out _);
+      string nome = "CLIENTE " + mov.Placa, cep = "4" + mov.Codigo.ToString("D7");
+      new Cliente { Nome = nome, CNPJ = "11222333000181", Municipio = Municipio.Buscar(2927408) }.Salvar();
+      ZenvaTro.OIC.Dados.Banco.Executar("INSERT INTO logradouro (cep, endereco, bairro, codmunicipio) VALUES (@cep, 'Rua da Consulta', 'Centro', 2927408)", "@cep", cep);
+      Tela.Abrir(new FormCadastrarLaudo(new InspecaoMovelLaudo(mov.Codigo)),
+        f =>
+        {
+          Aba(f, "tabProprietario");
+          C<TextBox>(f, "txtProprietario").Text = nome;
+          C<Button>(f, "btnBuscarProprietario").PerformClick();
+        },
+        Tela.Clicar("Selecionar"),
+        f =>
+        {
+          C<MaskedTextBox>(f, "mskCEP").Text = cep;
+          C<Button>(f, "btnCep").PerformClick();
+        },
+        Tela.Clicar("OK"),
+        f =>
+        {
+          var laudo = C<InspecaoLaudo>(f, "_inspecao");
+          Assert.Equal(new[] { nome, "11222333000181", cep, "Rua da Consulta" }, new[] { laudo.Proprietario, laudo.CNPJ, laudo.CEP, laudo.Endereco });
+          f.Close();
+        });
+    }
+
     [Theory]
     [InlineData("mskCNPJ", "11222333000181", "mskCNPJ", "Digite obrigatoriamente o CPF ou o CNPJ!")]
     [InlineData("mskCPF", "", "mskCNPJ", "Digite obrigatoriamente o CPF ou o CNPJ!")]
