@@ -40,7 +40,7 @@ namespace Tests
     [Fact]
     public void ConfiguracoesDoMenuSalvam()
     {
-      InicioTests.Registrar(true);
+      Dados.Registrar(true);
       string nome = Dados.NovaPlaca();
       bool anexo = Parametro.Instancia.ImprimirAnexoLaudoSISCSV;
       Tela.Abrir(new FormPainelSCLV(),
@@ -74,7 +74,7 @@ namespace Tests
     [Fact]
     public void FormulariosRestritosSalvam()
     {
-      InicioTests.Registrar(false);
+      Dados.Registrar(false);
       var organismo = new FormOrganismo();
       Tela.Abrir(organismo, f => { Tela.Campo<NumericUpDown>(f, "nudCodigoEmpresa").Value = 99; Tela.Clicar("Salvar")(f); });
       Assert.True(organismo.Atualizado);

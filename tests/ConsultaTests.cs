@@ -50,7 +50,7 @@ namespace Tests
     [Fact]
     public void PesquisaExportaECancelaLaudoSISCSV()
     {
-      InicioTests.Registrar(false);
+      Dados.Registrar(false);
       string placa = Dados.NovaPlaca(), pasta = Pasta(placa);
       var vistoriador = new Usuario { Nome = placa, NumeroDENATRAN = 4321, CodBinarioBiometriaDedo = placa };
       vistoriador.Salvar();
@@ -75,7 +75,7 @@ namespace Tests
     [Fact]
     public void PesquisaLaudoSCLVAnaliseMarcaModeloETaxa()
     {
-      InicioTests.Registrar(true);
+      Dados.Registrar(true);
       string placa = Dados.NovaPlaca(), pasta = Pasta(placa), chassi = "9BW" + placa + "0000000", marcas = Path.Combine(Armazem.Pasta, "marcas.xml");
       var laudo = new DetranBA().EnviarLaudo(new LaudoRegistro { Placa = placa, CnpjEcv = Orgao.Instancia.CNPJ });
       var analise = ServicoAnaliseVistoria.ObterOuCriar(placa);

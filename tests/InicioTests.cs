@@ -5,7 +5,6 @@ using Xunit;
 using ZenvaTro.OIC.CertificadosECV;
 using ZenvaTro.OIC.Dados;
 using ZenvaTro.OIC.Negocio;
-using ZenvaTro.OIC.Negocio.Enums;
 
 namespace Tests
 {
@@ -38,12 +37,6 @@ namespace Tests
         Xdotool(tecla.StartsWith("+") ? "key " + tecla.Substring(1) : "type \"" + tecla + "\"");
     }
 
-    public static void Registrar(bool ecvBahia)
-    {
-      new Orgao { Codigo = 77, Tipo = TipoOrgao.ECV, ECVBahia = ecvBahia, RazaoSocial = "ECV TESTES", CNPJ = "11222333000181",
-        Municipio = Municipio.Buscar(2927408), DataValidade = DateTime.Today.AddYears(1) }.Salvar();
-      new Programa { Serial = "SERIAL-DO-TESTE", CodOrgao = 77 }.Salvar();
-    }
 
     [Fact]
     public void SemRegistroASenhaDeSuporteERecusadaEOProgramaTermina()
@@ -62,7 +55,7 @@ namespace Tests
     [Fact]
     public void RegistradoEntraPeloPortalEAbreOPainel()
     {
-      Registrar(true);
+      Dados.Registrar(true);
       StandIns.Portal.Portal.AdicionarUsuario("operador", "segredo");
       using (Process programa = Iniciar())
       {
@@ -78,7 +71,7 @@ namespace Tests
     [InlineData(false, typeof(FormPainelECV))]
     public void OPainelSegueOOrgao(bool ecvBahia, Type painel)
     {
-      Registrar(ecvBahia);
+      Dados.Registrar(ecvBahia);
       Orgao.Recarregar();
       const BindingFlags estatico = BindingFlags.Static | BindingFlags.NonPublic;
       typeof(Program).GetMethod("VerificaIdentificacao", estatico).Invoke(null, null);

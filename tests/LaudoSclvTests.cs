@@ -22,7 +22,7 @@ namespace Tests
     // Bahia ECV registered, a movement with the photos the form requires, its vehicle in the DETRAN-BA base.
     static InspecaoMovel Receber(out string renavam)
     {
-      InicioTests.Registrar(true);
+      Dados.Registrar(true);
       Orgao.Recarregar();
       string d = string.Concat(Enumerable.Range(0, 10).Select(i => Sorteio.Next(10)));
       int[] pesos = { 3, 2, 9, 8, 7, 6, 5, 4, 3, 2 };

@@ -21,7 +21,7 @@ namespace Tests
     // The ECV serving Salvador, a vehicle in the registry and its movement with every photo the send asks for.
     static InspecaoMovel Receber(out string renavam, out string chassi)
     {
-      InicioTests.Registrar(false);
+      Dados.Registrar(false);
       Orgao orgao = Orgao.Instancia;
       orgao.Municipios.Add(Municipio.Buscar(2927408));
       orgao.Salvar();

@@ -54,7 +54,7 @@ namespace Tests
     [Fact]
     public void ExcluiRecuperaDuplicaEAnexaMovimentos()
     {
-      InicioTests.Registrar(false);
+      Dados.Registrar(false);
       InspecaoMovel mov = InspecaoMovel.Inserir(Dados.NovaPlaca(), null, null), emitido = InspecaoMovel.Inserir(Dados.NovaPlaca(), null, null);
       Banco.Executar("UPDATE inspecaomovel SET situacao = 3 WHERE codigo = @c", "@c", emitido.Codigo);
       string placa = Dados.NovaPlaca(), foto = Path.Combine(Path.GetTempPath(), placa + ".jpg");
@@ -91,7 +91,7 @@ namespace Tests
     [Fact]
     public void InsereLoteEImportaFotosDoApp()
     {
-      InicioTests.Registrar(true);
+      Dados.Registrar(true);
       string[] placas = { Dados.NovaPlaca(), Dados.NovaPlaca() };
       var app = new DetranBA().IncluirInspecaoApp(new InspecaoApp { Placa = placas[0],
         Fotos = { new FotoApp { CodCategoriaFoto = (int)TipoCategoriaFoto.FotoTraseira, Foto = Imagem.ImageToBytes(new Bitmap(20, 20)) } } });

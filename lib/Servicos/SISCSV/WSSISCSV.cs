@@ -5,6 +5,7 @@ using System.Linq;
 using StandIns.Registros;
 using ZenvaTro.OIC.Negocio;
 using ZenvaTro.OIC.Uteis.exception;
+using static ZenvaTro.OIC.Servicos.ChamadaRegistro;
 
 namespace ZenvaTro.OIC.Servicos.SISCSV
 {
@@ -12,18 +13,6 @@ namespace ZenvaTro.OIC.Servicos.SISCSV
   public static class WSSISCSV
   {
     static readonly RegistroSISCSV Registro = new RegistroSISCSV();
-
-    static T Chamar<T>(Func<T> chamada)
-    {
-      try
-      {
-        return chamada();
-      }
-      catch (RegistroException ex)
-      {
-        throw new NegocioException(ex.Message);
-      }
-    }
 
     public static ConsultaBIN ConsultarBIN(string renavam, string motor)
     {
@@ -124,11 +113,6 @@ namespace ZenvaTro.OIC.Servicos.SISCSV
       foreach (CondicaoVistoria condicao in (i.Condicoes ?? new List<CondicaoVistoria>()).Where(c => c.Resultado == CondicaoVistoria.EnResultado.Reprovado))
         Campo("Reprovado " + condicao.CodGrupo + "." + condicao.CodItem, condicao.Descricao);
       return campos;
-    }
-
-    static string Digitos(string texto)
-    {
-      return new string((texto ?? "").Where(char.IsDigit).ToArray());
     }
   }
 }

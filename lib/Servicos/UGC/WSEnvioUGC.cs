@@ -5,6 +5,7 @@ using System.Linq;
 using StandIns.Registros;
 using ZenvaTro.OIC.Negocio;
 using ZenvaTro.OIC.Uteis.exception;
+using static ZenvaTro.OIC.Servicos.ChamadaRegistro;
 
 namespace ZenvaTro.OIC.Servicos.UGC
 {
@@ -12,18 +13,6 @@ namespace ZenvaTro.OIC.Servicos.UGC
   public static class WSEnvioUGC
   {
     static readonly DetranBA Detran = new DetranBA();
-
-    static T Chamar<T>(Func<T> chamada)
-    {
-      try
-      {
-        return chamada();
-      }
-      catch (RegistroException ex)
-      {
-        throw new NegocioException(ex.Message);
-      }
-    }
 
     /// <summary>Inspection type (1, 18, 21...) of the app inspection the movement came from.</summary>
     public static int ObterCodTipoInspecaoMovel(int codOriginal)
@@ -192,11 +181,6 @@ namespace ZenvaTro.OIC.Servicos.UGC
       foreach (CondicaoVistoria condicao in (i.Condicoes ?? new List<CondicaoVistoria>()).Where(c => c.Resultado == CondicaoVistoria.EnResultado.Nao))
         Campo("Reprovado " + condicao.CodGrupo + "." + condicao.CodItem, condicao.Descricao);
       return campos;
-    }
-
-    static string Digitos(string texto)
-    {
-      return new string((texto ?? "").Where(char.IsDigit).ToArray());
     }
   }
 }
