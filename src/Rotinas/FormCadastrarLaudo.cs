@@ -15,6 +15,7 @@ using ZenvaTro.OIC.Controles.Web;
 using ZenvaTro.OIC.Negocio;
 using ZenvaTro.OIC.Negocio.Enums;
 using ZenvaTro.OIC.Uteis.exception;
+using ZenvaTro.OIC.Servicos.WebApi.Models;
 using ZenvaTro.OIC.Uteis;
 
 namespace ZenvaTro.OIC.CertificadosECV.Rotinas {
@@ -447,6 +448,13 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas {
 		#region Validação
 
 		#region Métodos
+
+		static decimal GetSaldoTaxa(RetornoListarSaldoPorCNPJDTO saldoTaxa)
+		{
+		    // Returns the first balance in the list, or 0 when the list is empty; a null Retorno
+		    // would throw.
+		    return saldoTaxa.Retorno.Select(s => s.Saldo).FirstOrDefault();
+		}
 
 		void VerificaLaudo()
 		{
