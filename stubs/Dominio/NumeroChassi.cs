@@ -12,10 +12,10 @@ namespace UGC.Comum.Negocio.Dominio
       Valor = valor;
     }
 
-    // VIN: 17 letters and digits, without I, O and Q.
+    // Letters and digits only, 3 to 21 characters.
     public static bool Validar(string chassi)
     {
-      return chassi != null && Regex.IsMatch(chassi.Trim().ToUpperInvariant(), "^[A-HJ-NPR-Z0-9]{17}$");
+      return chassi != null && Regex.IsMatch(chassi.Trim().ToUpperInvariant(), "^[A-Z0-9]{3,21}$");
     }
 
     public static implicit operator NumeroChassi(string valor)

@@ -84,6 +84,7 @@ namespace ZenvaTro.OIC.Controles.Formularios.Configuracoes
       lblCNPJ.AutoSize = true;
       lblCNPJ.Text = "* CNPJ:";
       mskCNPJ.Mask = "00.000.000/0000-00";
+      mskCNPJ.Width = 130;
       mskCNPJ.TextMaskFormat = MaskFormat.ExcludePromptAndLiterals;
       lblEndereco.Anchor = AnchorStyles.Left;
       lblEndereco.AutoSize = true;

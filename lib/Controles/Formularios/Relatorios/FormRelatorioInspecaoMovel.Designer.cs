@@ -37,7 +37,7 @@ namespace ZenvaTro.OIC.Controles.Formularios.Relatorios
       txtPlaca.CharacterCasing = CharacterCasing.Upper;
       txtPlaca.MaxLength = 8;
       txtChassi.CharacterCasing = CharacterCasing.Upper;
-      txtChassi.MaxLength = 17;
+      txtChassi.MaxLength = 21;
       txtChassi.Width = 180;
       btnPesquisar.AutoSize = true;
       btnPesquisar.Text = "&Pesquisar";
