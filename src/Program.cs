@@ -74,7 +74,9 @@ namespace ZenvaTro.OIC.CertificadosECV
       Process[] prs = Process.GetProcessesByName("ffmpeg");
       foreach (Process pr in prs)
       {
-        pr.Kill();
+        // One that has already exited, or that belongs to another user, is left alone.
+        try { pr.Kill(); }
+        catch (Exception ex) when (ex is Win32Exception || ex is InvalidOperationException) { }
       }
     }
 

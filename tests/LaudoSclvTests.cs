@@ -175,5 +175,56 @@ namespace Tests
         f.Close();
       });
     }
+
+    // Every item passed with a chassi showing tampering: the failing condition is asked for on the first try.
+    [Fact]
+    public void ChassiAdulteradoPedeACondicaoDeReprovacao()
+    {
+      InspecaoMovel mov = Receber(out string renavam);
+      Tela.Abrir(Laudo(mov),
+        f =>
+        {
+          Preencher(f, renavam);
+          C<RadioButton>(f, "rbtChassiVestigioAdulteracao").Checked = true;
+          Tela.Clicar("Salvar localmente")(f);
+        },
+        Tela.Responder("Verifique o preenchimento"),
+        f =>
+        {
+          Assert.Equal("Marque a condição de reprovação correspondente", C<ErrorProvider>(f, "errorProvider1").GetError(C<Control>(f, "pnlOrigemChassi")));
+          f.Close();
+        });
+    }
+
+    // The preview is written and shown; when it can't be written, the user is told.
+    [Fact]
+    public void PreviaMostraOLaudoOuAvisaQueFalhou()
+    {
+      InspecaoMovel mov = Receber(out string renavam);
+      // Under Mono the common program files folder is "": the preview goes under the working folder.
+      string previa = Path.GetFullPath(Path.Combine("zenvatro", "sclv_index.html"));
+      if (File.Exists(previa))
+        File.Delete(previa);
+      try
+      {
+        Tela.Abrir(Laudo(mov),
+          f =>
+          {
+            Preencher(f, renavam);
+            Aba(f, "tbpVisualizacao");
+            Assert.Contains("MARIA DA SILVA", File.ReadAllText(previa));
+            File.Delete(previa);
+            Directory.CreateDirectory(previa);
+            Aba(f, "tabVeiculo");
+            Aba(f, "tbpVisualizacao");
+          },
+          Tela.Responder("Não foi possível gerar a visualização"),
+          f => f.Close());
+      }
+      finally
+      {
+        Directory.Delete(previa);
+      }
+    }
   }
 }

@@ -4,11 +4,14 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
+using StandIns.Analise;
+using StandIns.Portal;
 using StandIns.Registros;
 using Xunit;
 using ZenvaTro.OIC.CertificadosECV;
 using ZenvaTro.OIC.CertificadosECV.Rotinas;
 using ZenvaTro.OIC.Controles.Controles;
+using ZenvaTro.OIC.Controles.Formularios.Consultas;
 using ZenvaTro.OIC.Negocio;
 using ZenvaTro.OIC.Negocio.Enums;
 
@@ -168,6 +171,7 @@ namespace Tests
     [InlineData("mskCEP", "4002000", "mskCEP", "Digite um CEP com 8 dígitos.")]
     [InlineData("dtpVencimento", "-1", "dtpVencimento", "A data de validade não pode ser inferior a data/hora da vistoria.")]
     [InlineData("planilhaTeste1", "1", "planilhaTeste1", "Marque no mínimo uma condição para cada item de vistoria")]
+    [InlineData("rbtChassiVestigioAdulteracao", "", "pnlOrigemChassi", "Marque a condição de reprovação correspondente")]
     public void RegrasDoFormulario(string campo, string valor, string campoComErro, string erro)
     {
       InspecaoMovel mov = Receber(out string renavam, out string chassi);
@@ -181,6 +185,8 @@ namespace Tests
             data.Value = DateTime.Today.AddDays(int.Parse(valor));
           else if (controle is PlanilhaTeste planilha)
             planilha.CondicoesMarcadas = planilha.CondicoesMarcadas.Take(int.Parse(valor)).ToList();
+          else if (controle is RadioButton opcao)
+            opcao.Checked = true;
           else
             ((Control)controle).Text = valor;
           f.ValidateChildren(ValidationConstraints.None);
@@ -192,6 +198,88 @@ namespace Tests
           Assert.Equal(erro, C<ErrorProvider>(f, "errorProvider1").GetError(C<Control>(f, campoComErro)));
           f.Close();
         });
+    }
+
+    [Fact]
+    public void EcvSemMunicipioAbreOLaudo()
+    {
+      InspecaoMovel mov = Receber(out _, out _);
+      Orgao.Instancia.Municipio = null;
+      Orgao.Instancia.Salvar();
+      Tela.Abrir(new FormCadastrarLaudo(new InspecaoMovelLaudo(mov.Codigo)), f =>
+      {
+        Assert.Null(C<ComboBox>(f, "cmbMunicipioDestino").SelectedItem);
+        f.Close();
+      });
+    }
+
+    static void Esperar(Func<bool> condicao)
+    {
+      for (DateTime limite = DateTime.Now.AddSeconds(20); !condicao() && DateTime.Now < limite; System.Threading.Thread.Sleep(50))
+        Application.DoEvents();
+    }
+
+    // A vehicle with a restriction at the registry, then the plate corrected to one without: validated again, sending offered.
+    [Fact]
+    public void CorrecaoDaPlacaValidaOVeiculoDeNovo()
+    {
+      InspecaoMovel limpo = Receber(out _, out _);
+      string restrita = Dados.NovaPlaca(), d = Sorteio.Next().ToString("D10");
+      RegistroEstadual.SalvarVeiculo(new VeiculoRegistro { Renavam = "0" + d, Placa = restrita, Chassi = "9BWZZZ377VT" + d.Substring(4), Restricao = "Restrição judicial" });
+      InspecaoMovel mov = InspecaoMovel.Inserir(restrita, null, null);
+      Tela.Abrir(new FormCadastrarLaudo(new InspecaoMovelLaudo(mov.Codigo)),
+        f =>
+        {
+          Esperar(() => C<Label>(f, "lblValidacaoVeiculo").Text.Contains("Restrição judicial"));
+          Assert.False(C<Button>(f, "btnCadastrar").Visible);
+          Aba(f, "tabVeiculo");
+          C<Button>(f, "btnCorrigirPlaca").PerformClick();
+        },
+        f =>
+        {
+          Tela.Todos<TextBox>(f).Single().Text = limpo.Placa;
+          Tela.Clicar("OK")(f);
+        },
+        Tela.Responder("Não há inspeção anterior"),
+        f =>
+        {
+          Esperar(() => C<Button>(f, "btnCadastrar").Visible);
+          Assert.Equal("Veículo validado", C<Label>(f, "lblValidacaoVeiculo").Text);
+          f.Close();
+        });
+    }
+
+    // The analysis service down when the form connects: analysing offers the service's information, not a chat.
+    [Fact]
+    public void AnaliseForaDoArNaoAbreOChat()
+    {
+      InspecaoMovel mov = Receber(out _, out _);
+      string regra = Path.Combine("dados-standins", "regra.xml");
+      using (FileStream arquivo = File.Create(regra))
+        new System.Xml.Serialization.XmlSerializer(typeof(RegraServico)).Serialize(arquivo, new RegraServico());
+      Portal.DefinirModulos(true, false);
+      ServicoAnaliseVistoria.DefinirDisponivel(false);
+      try
+      {
+        Tela.Abrir(new FormCadastrarLaudo(new InspecaoMovelLaudo(mov.Codigo)),
+          f =>
+          {
+            Esperar(() => !C<Timer>(f, "timerAnalise").Enabled);
+            C<Button>(f, "btnAnalisar").PerformClick();
+          },
+          f =>
+          {
+            Assert.IsType<FormOcchio>(f);
+            f.Close();
+          },
+          f => f.Close());
+      }
+      finally
+      {
+        ServicoAnaliseVistoria.DefinirDisponivel(true);
+        Portal.DefinirModulos(false, false);
+        File.Delete(regra);
+      }
     }
   }
 }

@@ -224,9 +224,10 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
       var camposIdentificacaoVeiculo = ValidarIdentificacaoVeiculo() && ValidarCaracteristicasVeiculo(validarMarcaModelo);
       // The remaining checks are kept in separate variables so each runs and marks its own fields,
       // whatever the earlier results.
+      // Conditions first: they set Conforme, which the chassis and engine checks read.
+      var condicoes = ValidarCondicoes();
       var fotosAnexas = ValidarFotosMotorChassi();
       var fotosExtras = ValidarFotosExtra(validarFotosExtras);
-      var condicoes = ValidarCondicoes();
       // analiseProcede takes part in the overall result but selects no tab, so on its own failure
       // the current tab stays in front.
       var analiseProcede = ValidarAnaliseProcede(validarMarcaModelo);
@@ -399,8 +400,7 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
         this.errorProvider1.SetError(this.pnlOrigemMotor, "Selecione a origem do motor.");
       }
       // A vehicle without a chassis can be saved only when the inspection is non-conforming.
-      // Conforme is set in ValidarCondicoes, which ValidaFormulario calls after this method, so
-      // this reads the value from the earlier pass.
+      // Conforme is set in ValidarCondicoes, which ValidaFormulario calls before this method.
       if ((this._inspecao.OrigemChassi == OrigemChassi.SemChassi) && this._inspecao.Conforme)
       {
         valida = false;

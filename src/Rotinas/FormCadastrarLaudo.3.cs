@@ -281,7 +281,8 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
                 }
                 catch 
                 {
-                    timerAtualizarAnalise.Stop();
+                    // HabilitarAnalise may have run: the chat panel goes, as with no analysis.
+                    DesabilitarAnalise();
                     lblInformacoesAnalise.Text = "Falha ao acessar o serviço de análise de laudos.";
                     lblInformacoesAnalise.TextAlign = ContentAlignment.TopLeft;
                     lblInformacoesAnalise.Cursor = Cursors.Default;
@@ -770,8 +771,8 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
 
         private void picExtra_DoubleClick(object sender, EventArgs e)
         {
-            // Only the first extra photo is zoomed.
-            ZoomFoto("Extra", Imagem.BytesToImage(_inspecao.InspecaoMovelLaudo.FotosExtra[0].Foto));
+            // The extra photo the box shows: the newest, or the placeholder when none is attached.
+            ZoomFoto("Extra", _inspecao.InspecaoMovelLaudo.FotoExtra);
         }
 
         private void picHodometro_DoubleClick(object sender, EventArgs e)

@@ -336,12 +336,15 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas {
 			cmbCor.DataSource = Negocio.Cor.BuscarTodos();
 			cmbCor.ValueMember = "Nome";
 			cmbCor.SelectedItem = _inspecao.Cor;
-			// Origin and destination are dereferenced here without a null check, so an inspection
-			// with no origin or destination throws while the form is being built.
-			cmbUFOrigem.SelectedItem = origem.UF;
-			cmbMunicipioOrigem.SelectedItem = origem;
-			cmbUFDestino.SelectedItem = destino.UF;
-			cmbMunicipioDestino.SelectedItem = destino;
+			// With no origin or destination (an ECV without a municipality), those combos stay as filled.
+			if (origem != null) {
+				cmbUFOrigem.SelectedItem = origem.UF;
+				cmbMunicipioOrigem.SelectedItem = origem;
+			}
+			if (destino != null) {
+				cmbUFDestino.SelectedItem = destino.UF;
+				cmbMunicipioDestino.SelectedItem = destino;
+			}
 
 			EscreveIdentificacao();
 		}
@@ -462,6 +465,7 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas {
 			// VerificaLaudoThread, so other code can tell when a background check is still
 			// running.
 			_processandoValidacaoLaudo = true;
+			_erroValidarVeiculo = false;
 			_msgValidacaoVeiculo = string.Empty;
 			try
 			{
@@ -773,11 +777,11 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas {
 			formCliente.ShowDialog();
 			if (formCliente.DialogResult == DialogResult.OK) {
 				_inspecao.CopiarCliente(formCliente.Cliente);
+				bsInspecao.ResetBindings(false);
 				var origem = _inspecao.Origem;
-				// A customer whose municipality is not registered leaves Origem null. The customer
-				// data has already been copied, but the bindings are not refreshed in that case.
+				// A customer whose municipality is not registered leaves Origem null; the rest of
+				// the customer's data is shown all the same.
 				if (origem != null) {
-					bsInspecao.ResetBindings(false);
 					cmbUFOrigem.SelectedItem = origem.UF;
 					// The municipality list must be reloaded for the new state before the
 					// municipality can be selected; otherwise the item would not be in the list.
@@ -802,8 +806,7 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas {
 				if (control is TextBox textbox)
 					textbox.Select(control.Text.Length, 0);
 				bsInspecao.ResetBindings(false);
-				// The origin municipality list is not reloaded here, so the selection only takes
-				// effect if the CEP state's municipalities are already loaded in the combo.
+				// Selecting the CEP's state reloads its municipalities (cmbUFOrigem_SelectedIndexChanged).
 				cmbUFOrigem.SelectedItem = _inspecao.UF;
 				cmbMunicipioOrigem.SelectedItem = _inspecao.Origem;
 			}

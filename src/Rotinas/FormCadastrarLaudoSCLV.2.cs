@@ -574,8 +574,9 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
                     {
                         // The preview HTML is written under the common program files folder, in a
                         // "zenvatro" subfolder. The browser then loads sclv_index.html from
-                        // that same folder.
-                        var diretorioBase = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonProgramFiles), "zenvatro");
+                        // that same folder. GetFullPath: under Mono that folder is "", so the
+                        // preview goes under the working folder.
+                        var diretorioBase = System.IO.Path.GetFullPath(System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonProgramFiles), "zenvatro"));
 
                         geradorLaudo.GeraHtml(entradaLaudo, diretorioBase + "\\");
 
@@ -584,7 +585,10 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
 
                         wbbVisualizacao.Url = new System.Uri(System.IO.Path.Combine(diretorioBase, "sclv_index.html"));
                     }
-                    catch { }
+                    catch (Exception)
+                    {
+                        Dialogo.MostraAlerta("Não foi possível gerar a visualização do laudo. Verifique o preenchimento do formulário.");
+                    }
                 });
             }
         }

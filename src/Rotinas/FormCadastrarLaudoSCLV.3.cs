@@ -318,8 +318,7 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
                 else
                 {
                     errorProvider1.SetError(mskRenavam, string.Empty);
-                    // The untrimmed mask text is stored, while validation ran on the trimmed text.
-                    _inspecao.Renavam = mskRenavam.Text;
+                    _inspecao.Renavam = mskRenavam.Text.Trim();
                 }
             }
         }
@@ -367,9 +366,10 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
            
             // These checks are evaluated separately, not chained, so every invalid tab gets its
             // error marks in a single pass.
-            bool fotosIsValid = ValidarFotos();
-           
+            // Conditions first: they set Conforme, which the chassis and engine checks read.
             bool condicoesValidas = ValidarCondicoes();
+
+            bool fotosIsValid = ValidarFotos();
 
             bool obsIsValid = ValidarObservacao();          
 

@@ -65,7 +65,8 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
                 }
                 catch
                 {
-                    timerAtualizarAnalise.Stop();
+                    // HabilitarAnalise may have run: the chat panel goes, as with no analysis.
+                    DesabilitarAnalise();
                     lblInformacoesAnalise.Text = "Falha ao acessar o serviço de análise de laudos.";
                     lblInformacoesAnalise.TextAlign = ContentAlignment.TopLeft;
                     lblInformacoesAnalise.Cursor = Cursors.Default;

@@ -365,11 +365,9 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
             // A report opened for editing counts as already sent, so the send step is treated as
             // done.
             _enviouDENATRAN = true;
-            ObterConsultaBin();
-            // In edit mode this assignment runs after ObterConsultaBin. A chassi already set from
-            // the vehicle lookup is therefore replaced by the fee or inspection chassi, which is
-            // the reverse of the order used by the other constructor.
+            // As in the other constructor, a chassi from the vehicle lookup replaces this one.
             _chassiRetornoBIN = _inspecao.Taxa != null ? _inspecao.Taxa.Chassi : _inspecao.Chassi.Valor;
+            ObterConsultaBin();
             CarregarItensDeVistoriaDivergentes();
             CarregarErrosTaxas();
             ProcessaInicializacaoFilmagem();
