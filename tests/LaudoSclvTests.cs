@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using StandIns.Dispositivos;
 using StandIns.Registros;
@@ -86,8 +85,7 @@ namespace Tests
     static void Emitir(Form f, string dedo)
     {
       Button emitir = C<Button>(f, "btnCadastrar");
-      for (DateTime limite = DateTime.Now.AddSeconds(20); !emitir.Visible && DateTime.Now < limite; Thread.Sleep(50))
-        Application.DoEvents();
+      Tela.Esperar(() => emitir.Visible);
       LeitorBiometrico.ProximaLeitura = dedo;
       emitir.PerformClick();
     }

@@ -116,8 +116,7 @@ namespace Tests
           Assert.Equal(nome, C<TextBox>(f, "txtProprietario").Text);
           Assert.Equal(chassi, C<MaskedTextBox>(f, "mskChassi").Text);
           var cadastrar = Tela.Botao(f, "Cadastrar");
-          for (DateTime limite = DateTime.Now.AddSeconds(20); !cadastrar.Visible && DateTime.Now < limite;)
-            Application.DoEvents();
+          Tela.Esperar(() => cadastrar.Visible);
           cadastrar.PerformClick();
         },
         Tela.Pasta(pasta),
@@ -213,12 +212,6 @@ namespace Tests
       });
     }
 
-    static void Esperar(Func<bool> condicao)
-    {
-      for (DateTime limite = DateTime.Now.AddSeconds(20); !condicao() && DateTime.Now < limite; System.Threading.Thread.Sleep(50))
-        Application.DoEvents();
-    }
-
     // A vehicle with a restriction at the registry, then the plate corrected to one without: validated again, sending offered.
     [Fact]
     public void CorrecaoDaPlacaValidaOVeiculoDeNovo()
@@ -230,7 +223,7 @@ namespace Tests
       Tela.Abrir(new FormCadastrarLaudo(new InspecaoMovelLaudo(mov.Codigo)),
         f =>
         {
-          Esperar(() => C<Label>(f, "lblValidacaoVeiculo").Text.Contains("Restrição judicial"));
+          Tela.Esperar(() => C<Label>(f, "lblValidacaoVeiculo").Text.Contains("Restrição judicial"));
           Assert.False(C<Button>(f, "btnCadastrar").Visible);
           Aba(f, "tabVeiculo");
           C<Button>(f, "btnCorrigirPlaca").PerformClick();
@@ -243,7 +236,7 @@ namespace Tests
         Tela.Responder("Não há inspeção anterior"),
         f =>
         {
-          Esperar(() => C<Button>(f, "btnCadastrar").Visible);
+          Tela.Esperar(() => C<Button>(f, "btnCadastrar").Visible);
           Assert.Equal("Veículo validado", C<Label>(f, "lblValidacaoVeiculo").Text);
           f.Close();
         });
@@ -264,7 +257,7 @@ namespace Tests
         Tela.Abrir(new FormCadastrarLaudo(new InspecaoMovelLaudo(mov.Codigo)),
           f =>
           {
-            Esperar(() => !C<Timer>(f, "timerAnalise").Enabled);
+            Tela.Esperar(() => !C<Timer>(f, "timerAnalise").Enabled);
             C<Button>(f, "btnAnalisar").PerformClick();
           },
           f =>

@@ -69,6 +69,13 @@ namespace Tests
       }
     }
 
+    /// <summary>Lets the form run (its timers and workers' results) until the condition holds, 20 seconds at most.</summary>
+    public static void Esperar(Func<bool> condicao)
+    {
+      for (DateTime limite = DateTime.Now.AddSeconds(20); !condicao() && DateTime.Now < limite; System.Threading.Thread.Sleep(50))
+        Application.DoEvents();
+    }
+
     /// <summary>A step that clicks the button with this text.</summary>
     public static Action<Form> Clicar(string texto)
     {
