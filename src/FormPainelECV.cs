@@ -7,7 +7,6 @@ using ZenvaTro.OIC.Controles.Formularios.Cadastros;
 using ZenvaTro.OIC.Controles.Formularios.Configuracoes;
 using ZenvaTro.OIC.Controles.Formularios.Consultas;
 using ZenvaTro.OIC.Controles.Formularios.Rotinas;
-using ZenvaTro.OIC.Controles.Formularios.Autenticacao;
 using ZenvaTro.OIC.Controles.Dialogos;
 using ZenvaTro.OIC.Negocio;
 using ZenvaTro.OIC.CertificadosECV.Rotinas;
@@ -327,8 +326,7 @@ namespace ZenvaTro.OIC.CertificadosECV
             // mnuRecepcionarVeiculo
             // 
             this.mnuRecepcionarVeiculo.Name = "mnuRecepcionarVeiculo";
-            this.mnuRecepcionarVeiculo.ShortcutKeys = ( (System.Windows.Forms.Keys) ((( ( System.Windows.Forms.Keys.LButton | System.Windows.Forms.Keys.ShiftKey )  | System.Windows.Forms.Keys.Space ) 
-                        | System.Windows.Forms.Keys.Control) ) );
+            this.mnuRecepcionarVeiculo.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.D1;
             this.mnuRecepcionarVeiculo.Size = new System.Drawing.Size(237, 22);
             this.mnuRecepcionarVeiculo.Text = "1 - &Recepcionar Veículo";
             this.mnuRecepcionarVeiculo.Click += new System.EventHandler(this.mnuRecepcionarVeiculo_Click);
@@ -460,9 +458,7 @@ namespace ZenvaTro.OIC.CertificadosECV
             // mnuEmitirLaudo
             // 
             this.mnuEmitirLaudo.Name = "mnuEmitirLaudo";
-            this.mnuEmitirLaudo.ShortcutKeys = ((System.Windows.Forms.Keys)((((System.Windows.Forms.Keys.RButton | System.Windows.Forms.Keys.ShiftKey)
-            | System.Windows.Forms.Keys.Space)
-            | System.Windows.Forms.Keys.Control)));
+            this.mnuEmitirLaudo.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.D2;
             this.mnuEmitirLaudo.Size = new System.Drawing.Size(237, 22);
             this.mnuEmitirLaudo.Text = "2 - &Emitir Laudo";
             this.mnuEmitirLaudo.Click += new System.EventHandler(this.mnuEmitirLaudo_Click);
@@ -476,10 +472,7 @@ namespace ZenvaTro.OIC.CertificadosECV
             this.mnuAnexarMovimentos,
             this.mnuInserirLoteMovimentos});
             this.mnuMovimentos.Name = "mnuMovimentos";
-            this.mnuMovimentos.ShortcutKeys = ((System.Windows.Forms.Keys)(((((System.Windows.Forms.Keys.LButton | System.Windows.Forms.Keys.RButton)
-            | System.Windows.Forms.Keys.ShiftKey)
-            | System.Windows.Forms.Keys.Space)
-            | System.Windows.Forms.Keys.Control)));
+            this.mnuMovimentos.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.D3;
             this.mnuMovimentos.Size = new System.Drawing.Size(237, 22);
             this.mnuMovimentos.Text = "3 - &Movimentos";
             // 
