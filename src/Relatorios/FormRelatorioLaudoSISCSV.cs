@@ -43,7 +43,7 @@ namespace ZenvaTro.OIC.CertificadosECV.Relatorios
 
             btnExportarExcel.Visible = false;
 
-            gridMestre.CellClick += dataGridView1_CellClick;
+            gridMestre.CellClick += gridMestre_CellClick;
         }
 
         #endregion
@@ -536,13 +536,13 @@ namespace ZenvaTro.OIC.CertificadosECV.Relatorios
             btnDesativar.UseVisualStyleBackColor = false;
             btnDesativar.Click += new System.EventHandler(btnDesativar_Click);
             // 
-            // FormRelatorioLaudo
+            // FormRelatorioLaudoSISCSV
             // 
             AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             ClientSize = new System.Drawing.Size(890, 466);
             Cursor = System.Windows.Forms.Cursors.Default;
             KeyPreview = true;
-            Name = "FormRelatorioLaudo";
+            Name = "FormRelatorioLaudoSISCSV";
             Text = "Consultar Laudo SISCSV";
             WindowState = FormWindowState.Maximized;
             pnlDetalhe.ResumeLayout(false);
@@ -562,7 +562,7 @@ namespace ZenvaTro.OIC.CertificadosECV.Relatorios
             this.Desativar();
         }
 
-        private void dataGridView1_CellClick(object sender, DataGridViewCellEventArgs e)
+        private void gridMestre_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             // Clicks on the column header row (index -1) and on the row header are ignored.
             if (e.RowIndex >= 0 && e.ColumnIndex >= 0 )

@@ -19,9 +19,9 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
     public EntradaLaudoSISCSV GeraDados()
     {
       // A two-space placeholder printed in place of any optional field that has no value.
-      string sZero50 = new string(' ', 2);
+      string semValor = new string(' ', 2);
       DateTime dataAtual = DateTime.Now;
-      string dataHoravistoria = FormatadorRelatorio.FormataDataHora(this._inspecao.DataInspecao);
+      string dataHoraVistoria = FormatadorRelatorio.FormataDataHora(this._inspecao.DataInspecao);
       string dataValidade = FormatadorRelatorio.FormataData(this._inspecao.DataVencimento);
       // A chassi that is null or empty prints as the literal NAOINFORMADO.
       string vin = string.IsNullOrEmpty((string)this._inspecao.Chassi) ? "NAOINFORMADO" : this._inspecao.Chassi.Valor;
@@ -32,19 +32,19 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
       string ecvUF = Negocio.Orgao.Instancia.Municipio.UF.Sigla;
       string cep = NumeroCEP.Formatar(this._inspecao.CEP);
       // When both are valid the CPF wins, because it is checked last.
-      string cpfCnpj = sZero50;
+      string cpfCnpj = semValor;
       if (NumeroCNPJ.Validar(this._inspecao.CNPJ))
         cpfCnpj = NumeroCNPJ.Formatar(_inspecao.CNPJ);
       if (NumeroCPF.Validar(this._inspecao.CPF))
         cpfCnpj = NumeroCPF.Formatar(_inspecao.CPF);
-      string tipoVeiculo = sZero50;
-      string cor = sZero50;
-      string especie = sZero50;
-      string combustivel = sZero50;
-      string observacao = sZero50;
-      string lacre = sZero50;
-      string AnoFabricacao = FormatadorRelatorio.TrataCampoDocumentoEspaco(_inspecao.AnoFabricacao);
-      string AnoModelo = FormatadorRelatorio.TrataCampoDocumentoEspaco(_inspecao.AnoModelo);
+      string tipoVeiculo = semValor;
+      string cor = semValor;
+      string especie = semValor;
+      string combustivel = semValor;
+      string observacao = semValor;
+      string lacre = semValor;
+      string anoFabricacao = FormatadorRelatorio.TrataCampoDocumentoEspaco(_inspecao.AnoFabricacao);
+      string anoModelo = FormatadorRelatorio.TrataCampoDocumentoEspaco(_inspecao.AnoModelo);
       if (_inspecao.Tipo != null)
         tipoVeiculo = _inspecao.Tipo.Nome.ToUpper();
       if (_inspecao.Cor != null)
@@ -92,8 +92,8 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
         dados.Proprietario.UF = _inspecao.UF.Sigla;
 
       //VEICULO.
-      dados.Veiculo.AnoFabricacao = AnoFabricacao;
-      dados.Veiculo.AnoModelo = AnoModelo;
+      dados.Veiculo.AnoFabricacao = anoFabricacao;
+      dados.Veiculo.AnoModelo = anoModelo;
       dados.Veiculo.CapacidadeCarga = FormatadorRelatorio.FormataDecimal(_inspecao.CapacidadeCarga);
       dados.Veiculo.CapacidadePassageiros = _inspecao.CapacidadePassageiros.ToString();
       if (_inspecao.Carrocaria != null)
@@ -117,7 +117,7 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
       // Only the first extra photo goes on the certificate; the list needs at least one entry, or
       // indexing throws.
       dados.Vistoria.FotoExtra = FormatadorRelatorio.TrataImagem(_inspecao.InspecaoMovelLaudo.FotosExtra[0].Foto);
-      dados.Vistoria.DataHoraVistoria = dataHoravistoria;
+      dados.Vistoria.DataHoraVistoria = dataHoraVistoria;
       dados.Vistoria.Km = FormatadorRelatorio.FormataInteiro(_inspecao.Quilometragem);
       // Destino must be set, since its Nome and UF are read with no null check.
       dados.DestinoTranferencia.Municipio = FormatadorRelatorio.TrataCampoDocumento(_inspecao.Destino.Nome);
@@ -217,7 +217,7 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
 
       // The && operators short-circuit, so after the first failing check in this chain the later
       // ones do not run and set no error icons for this pass.
-      var camposZeroKm = ValidarProprietarioAtual() && ValidarProprietarioDestino()
+      var camposProprietario = ValidarProprietarioAtual() && ValidarProprietarioDestino()
               && ValidarDadosVistoria() && ValidarOS();
       // ValidarCaracteristicasVeiculo runs only when the plate and Renavam pass, so its field
       // errors show up only after those two are fixed.
@@ -232,7 +232,7 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
       // the current tab stays in front.
       var analiseProcede = ValidarAnaliseProcede(validarMarcaModelo);
 
-      var valido = camposZeroKm && camposIdentificacaoVeiculo && fotosAnexas && fotosExtras && condicoes && analiseProcede;
+      var valido = camposProprietario && camposIdentificacaoVeiculo && fotosAnexas && fotosExtras && condicoes && analiseProcede;
 
       if (!valido)
       {
@@ -247,7 +247,7 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
           aba = this.tabFotosExtras;
         else if (!condicoes)
           aba = this.tabItensVistoria;
-        else if (!camposZeroKm)
+        else if (!camposProprietario)
           aba = this.tabProprietario;
 
         this.tabControl1.SelectTab(aba);

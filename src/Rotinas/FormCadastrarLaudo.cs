@@ -351,11 +351,11 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas {
 
 		void EscreveIdentificacao() {
 			var placa = string.Empty;
-			var PlacaLogica = _inspecao.InspecaoMovelLaudo.PlacaLogica;
+			var placaLogica = _inspecao.InspecaoMovelLaudo.PlacaLogica;
 			// The plate is used only when its string form is non-empty and Valor is not null;
 			// otherwise the label shows an empty string for plate-identified inspections.
-			if (!string.IsNullOrEmpty((string)PlacaLogica) && PlacaLogica.Valor != null)
-				placa = PlacaLogica.Valor;
+			if (!string.IsNullOrEmpty((string)placaLogica) && placaLogica.Valor != null)
+				placa = placaLogica.Valor;
 			// Inspections not identified by plate show the chassis value instead, which assumes
 			// Chassi is set in that case.
 			lblIdentificacao.Text = _inspecao.InspecaoMovelLaudo.IdentificadoPorPlaca ? placa : _inspecao.InspecaoMovelLaudo.Chassi.Valor;

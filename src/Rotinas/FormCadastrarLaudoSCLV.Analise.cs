@@ -404,7 +404,7 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
             }
         }
 
-        private void FormCadastrarLaudo_Load(object sender, EventArgs e)
+        private void FormCadastrarLaudoSCLV_Load(object sender, EventArgs e)
         {
             FocarPrimeiroCampo();
             VerificaLaudoThread();
@@ -474,7 +474,7 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
         /// <summary>
         /// The timers are stopped so their ticks do not run against a closing form.
         /// </summary>
-        private void FormCadastrarLaudo_FormClosing(object sender, FormClosingEventArgs e)
+        private void FormCadastrarLaudoSCLV_FormClosing(object sender, FormClosingEventArgs e)
         {
             timerAtualizarAnalise.Stop();
             timerAlertas.Stop();

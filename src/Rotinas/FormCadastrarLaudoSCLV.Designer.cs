@@ -249,7 +249,7 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
       cmbApontamentos = new ComboBox();
       dtpDataNascimento = new DateTimePicker();
       label24 = new Label();
-      button1 = new Button();
+      btnImportarFotosApp = new Button();
       btnCapturarCameraIP = new Button();
       tabFotosControl = new TabControl();
       tabFotosChassiMotor = new TabPage();
@@ -598,7 +598,7 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
       picHodometro.DoubleClick += picHodometro_DoubleClick;
       chkSemKMHodometro.Text = "Sem hodômetro";
       chkSemKMHodometro.AutoSize = true;
-      chkSemKMHodometro.CheckedChanged += checkSemQuilometragem_checkChanges;
+      chkSemKMHodometro.CheckedChanged += chkSemKMHodometro_CheckedChanged;
       var rotuloQuilometragem = Rotulo("Quilometragem:");
       rotuloQuilometragem.Anchor = AnchorStyles.Left;
       Foto(groupBox2, "Hodômetro", picHodometro);
@@ -875,10 +875,10 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
       btnSalvarLocalmente.MinimumSize = new Size(140, 32);
       btnSalvarLocalmente.BackgroundImageLayout = ImageLayout.Stretch;
       btnSalvarLocalmente.Click += btnSalvarLocalmente_Click;
-      button1.Text = "Importar fotos do APP";
-      button1.AutoSize = true;
-      button1.MinimumSize = new Size(140, 32);
-      button1.Click += btnImportarFotosApp_Click;
+      btnImportarFotosApp.Text = "Importar fotos do APP";
+      btnImportarFotosApp.AutoSize = true;
+      btnImportarFotosApp.MinimumSize = new Size(140, 32);
+      btnImportarFotosApp.Click += btnImportarFotosApp_Click;
       btnVerificarPadrao.Text = "Verificar padrão";
       btnVerificarPadrao.AutoSize = true;
       btnVerificarPadrao.MinimumSize = new Size(140, 32);
@@ -892,7 +892,7 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
       lblFundoAmarelo.Size = new Size(20, 20);
       lblFundoAmarelo.Anchor = AnchorStyles.Left;
       lblFundoAmarelo.Visible = false;
-      var filaBotoes = Fila(DockStyle.Bottom, btnCadastrar, btnSalvarLocalmente, button1, btnVerificarPadrao, lblInspecaoAnterior, lblFundoAmarelo);
+      var filaBotoes = Fila(DockStyle.Bottom, btnCadastrar, btnSalvarLocalmente, btnImportarFotosApp, btnVerificarPadrao, lblInspecaoAnterior, lblFundoAmarelo);
       filaBotoes.FlowDirection = FlowDirection.RightToLeft;
       Digitos(mskRenavam, "00000000000", "Renavam");
       lblNumeroConsultaBIN.DataBindings.Add(new Binding("Text", bsInspecao, "NumeroConsultaBIN", true, DataSourceUpdateMode.Never, ""));
@@ -968,8 +968,8 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
       // Docking runs from the back of the z-order: title, buttons, side panel, then the tabs fill the rest.
       lblTitulo.SendToBack();
       tabControl1.BringToFront();
-      Load += FormCadastrarLaudo_Load;
-      FormClosing += FormCadastrarLaudo_FormClosing;
+      Load += FormCadastrarLaudoSCLV_Load;
+      FormClosing += FormCadastrarLaudoSCLV_FormClosing;
       FormClosed += Fechar;
       ResumeLayout(false);
       PerformLayout();

@@ -381,7 +381,7 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
         /// Checking "no odometer" forces the mileage to 0 in both the model and the control.
         /// Unchecking leaves the last value in place.
         /// </summary>
-        private void checkSemQuilometragem_checkChanges(object sender, EventArgs e)
+        private void chkSemKMHodometro_CheckedChanged(object sender, EventArgs e)
         {
             if (chkSemKMHodometro.Checked)
             {

@@ -31,7 +31,7 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
             // "0000000000-00/year".
             string numeroSCLV = string.Format("{0}-{1}/{2}", (_inspecao?.NumeroLaudo).ToString().PadLeft(10, '0'), (_inspecao?.DigitoVerificador).ToString().PadLeft(2, '0'), dataAgora.Year);
             
-            string dataVistorianaria = FormatadorRelatorio.FormataDataHora(_inspecao?.DataInspecao);
+            string dataVistoria = FormatadorRelatorio.FormataDataHora(_inspecao?.DataInspecao);
             
             string dataValidade = FormatadorRelatorio.FormataData(_inspecao?.DataVencimento);
             
@@ -126,7 +126,7 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
             // The inspection counts as having remarks when a plate and seal remark other than code
             // 1 is selected, or when the windshield is marked cracked. This flag splits a
             // conforming inspection into approved or approved with remarks.
-            bool pBTrinc = (_inspecao?.ApontamentoVistoria != null && _inspecao?.ApontamentoVistoria?.Codigo != 1) || _inspecao.ParabrisaTrincado;
+            bool comApontamentos = (_inspecao?.ApontamentoVistoria != null && _inspecao?.ApontamentoVistoria?.Codigo != 1) || _inspecao.ParabrisaTrincado;
             
             // Approved and approved-with-remarks are mutually exclusive. Both come out false when
             // Conforme is false, that is, when at least one condition was answered Nao.
@@ -134,8 +134,8 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
             {
                 Documento = new Documento
                 {
-                    Aprovado = ((Inspecao)_inspecao).Conforme && !pBTrinc,
-                    AprovadoComApontamentos = ((Inspecao)_inspecao).Conforme & pBTrinc,
+                    Aprovado = ((Inspecao)_inspecao).Conforme && !comApontamentos,
+                    AprovadoComApontamentos = ((Inspecao)_inspecao).Conforme & comApontamentos,
                     DiveregenciaDados = false,
                     VeiculoComRestricoes = false,
                     ProcureDETRAN = false,
@@ -199,7 +199,7 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
                     FotoChassi = Uteis.Imagem.ImageToBytes(_inspecao?.InspecaoMovelLaudo?.FotoChassi),
                     FotoMotor = Uteis.Imagem.ImageToBytes(_inspecao?.InspecaoMovelLaudo?.FotoMotor),
                     FotoExtra = Uteis.Imagem.ImageToBytes(_inspecao?.InspecaoMovelLaudo?.FotoHodometro),
-                    DataHoraVistoria = dataVistorianaria,
+                    DataHoraVistoria = dataVistoria,
                     Km = FormatadorRelatorio.FormataInteiro(_inspecao?.Quilometragem),
 
                     NumeroChassi = FormatadorRelatorio.TrataCampoDocumento(chassi),
@@ -456,10 +456,10 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
         private bool ValidarFotos()
         {
             // All three tabs are validated before combining, so each one shows its own errors.
-            bool ehValido1 = ValidarTabFotoPanoramica();
-            bool ehValido2 = ValidarTabFotosCRVHodometro();
-            bool ehValido3 = ValidarTabFotosChassiMotor();
-            return ehValido3 && ehValido2 && ehValido1;
+            bool panoramicaValida = ValidarTabFotoPanoramica();
+            bool crvHodometroValido = ValidarTabFotosCRVHodometro();
+            bool chassiMotorValido = ValidarTabFotosChassiMotor();
+            return chassiMotorValido && crvHodometroValido && panoramicaValida;
         }
         #endregion
     }

@@ -211,7 +211,7 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
         private ComboBox cmbApontamentos;
         private DateTimePicker dtpDataNascimento;
         private Label label24;
-        private Button button1;
+        private Button btnImportarFotosApp;
         private Button btnCapturarCameraIP;
         private TabControl tabFotosControl;
         private TabPage tabFotosChassiMotor;
