@@ -53,7 +53,7 @@ namespace ZenvaTro.OIC.CertificadosECV.Relatorios
         {
             // An empty or invalid plate leaves placa null, so the search runs on the date range
             // alone.
-            NumeroPlaca placa = (string)null;
+            NumeroPlaca placa = null;
 
             if (NumeroPlaca.Validar(this.mskPlaca.Text))
             {
@@ -227,7 +227,7 @@ namespace ZenvaTro.OIC.CertificadosECV.Relatorios
 
             public override string ToString()
             {
-                return string.Format("{0}-{1}", this.Codigo.ToString().PadLeft(9, '0'), this.Digito.ToString().PadLeft(2, '0'));
+                return string.Format("{0}-{1}", this.Codigo.PadLeft(9, '0'), this.Digito.ToString().PadLeft(2, '0'));
             }
 
             #endregion
@@ -280,12 +280,12 @@ namespace ZenvaTro.OIC.CertificadosECV.Relatorios
                 foreach (CodigoDigitoLaudo laudo in laudos)
                 {
                     // First throws InvalidOperationException if no loaded report has this number.
-                    LaudoCabecalho laudoInspecao = _inspecoes.First(i => i.Numero == Convert.ToString(laudo.Codigo));
+                    LaudoCabecalho laudoInspecao = _inspecoes.First(i => i.Numero == laudo.Codigo);
 
                     if (!laudoInspecao.PodeDesativar)
                     {
                         cont++;
-                        sb.Append(laudo.Codigo.ToString().PadLeft(9, '0') + "-" + laudo.Digito.ToString().PadLeft(2, '0') + ", ");
+                        sb.Append(laudo.Codigo.PadLeft(9, '0') + "-" + laudo.Digito.ToString().PadLeft(2, '0') + ", ");
 
                         // Starts a new line after every 10 codes so the alert does not grow into a
                         // single very wide line.

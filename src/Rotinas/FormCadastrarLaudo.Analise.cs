@@ -144,7 +144,7 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
                 ActiveControl = mskRenavam;
                 return;
             }
-            ExecutaMetodo("Consultando dados do veículo na BIN", new Action(() => 
+            ExecutaMetodo("Consultando dados do veículo na BIN", () =>
             {
                 _inspecao.CopiarBIN();
                 bsInspecao.ResetBindings(true);
@@ -152,7 +152,7 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
                 lnkLocalizarMotorChassi.Visible = Programa.ObterPodeAcessarOcchio();
                 // Focus moves to the next field to fill after the registry data is loaded.
                 ActiveControl = cmbEspecie;
-            }));
+            });
         }
 
         void GeraPlanilhaTeste()
@@ -402,7 +402,7 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
 
         void FinalizarAnalise()
         {
-            ExecutaMetodo("Finalizando análise do laudo", new Action(() =>
+            ExecutaMetodo("Finalizando análise do laudo", () =>
             {
                 // Codigo 0 means no pre-report was ever sent, so there is nothing to record.
                 if (_vistoria != null && _vistoria.Codigo != 0)
@@ -424,7 +424,7 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
                     }
                 }
 
-            }));
+            });
         }
 
         void AnalisarPreLaudo(bool mostrarInformacao)
@@ -579,14 +579,14 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
         void ObterParecerProcede()
         {
             if (_analiseProcede != null)
-                ExecutaMetodo("Consultando dados", new Action(() => {
+                ExecutaMetodo("Consultando dados", () => {
                     _analiseProcede.ObterParecer();
                     // The send button is re-enabled only when a verdict has actually arrived.
                     if (_analiseProcede.DataHoraParecer != null)
                     {
                         btnEnviarAnaliseProcede.Enabled = true;
                     }
-                }));
+                });
         }
 
         void EnviarAnaliseProcede()
@@ -594,14 +594,14 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
             if (_analiseProcede != null)
             {
                 if (ValidaFormulario(false, true))
-                    ExecutaMetodo("Enviando laudo para análise", new Action(() =>
+                    ExecutaMetodo("Enviando laudo para análise", () =>
                     {
 
                         _analiseProcede.Analisar(_inspecao);
                         // Stays disabled until ObterParecerProcede sees a verdict timestamp and
                         // re-enables it.
                         btnEnviarAnaliseProcede.Enabled = false;
-                    }));
+                    });
             }
         }
 

@@ -24,7 +24,7 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
       string dataHoraVistoria = FormatadorRelatorio.FormataDataHora(this._inspecao.DataInspecao);
       string dataValidade = FormatadorRelatorio.FormataData(this._inspecao.DataVencimento);
       // A chassi that is null or empty prints as the literal NAOINFORMADO.
-      string vin = string.IsNullOrEmpty((string)this._inspecao.Chassi) ? "NAOINFORMADO" : this._inspecao.Chassi.Valor;
+      string vin = string.IsNullOrEmpty(this._inspecao.Chassi) ? "NAOINFORMADO" : this._inspecao.Chassi.Valor;
       string motor = FormatadorRelatorio.TrataCampoDocumentoEspaco(this._inspecao.Motor);
       string dataHoraEmissao = FormatadorRelatorio.FormataDataHora(dataAtual);
       string ecvEndereco = Negocio.Orgao.Instancia.Endereco;
@@ -374,7 +374,7 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
         valida = false;
         this.errorProvider1.SetError(this.picMotor, "Anexe a foto do motor.");
       }
-      if (!NumeroChassi.Validar((string)_inspecao.Chassi))
+      if (!NumeroChassi.Validar(_inspecao.Chassi))
       {
         valida = false;
         this.errorProvider1.SetError(this.mskChassi, "Digite um chassi contendo apenas letras e números, sendo no mínimo 3 e no máximo 21 caracteres.");
@@ -472,12 +472,12 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
     {
       bool valida = true;
 
-      if (!Negocio.NumeroPlaca.Validar((string)_inspecao.Placa))
+      if (!Negocio.NumeroPlaca.Validar(_inspecao.Placa))
       {
         valida = false;
         this.errorProvider1.SetError(this.btnCorrigirPlaca, "Digite uma placa válida.");
       }
-      if (!NumeroRENAVAM.Validar((string)_inspecao.Renavam))
+      if (!NumeroRENAVAM.Validar(_inspecao.Renavam))
       {
         valida = false;
         this.errorProvider1.SetError(this.mskRenavam, "Digite um número de Renavam válido.");

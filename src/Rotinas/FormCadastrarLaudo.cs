@@ -354,7 +354,7 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas {
 			var placaLogica = _inspecao.InspecaoMovelLaudo.PlacaLogica;
 			// The plate is used only when its string form is non-empty and Valor is not null;
 			// otherwise the label shows an empty string for plate-identified inspections.
-			if (!string.IsNullOrEmpty((string)placaLogica) && placaLogica.Valor != null)
+			if (!string.IsNullOrEmpty(placaLogica) && placaLogica.Valor != null)
 				placa = placaLogica.Valor;
 			// Inspections not identified by plate show the chassis value instead, which assumes
 			// Chassi is set in that case.
@@ -362,7 +362,7 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas {
 		}
 
 		void CorrigePlaca() {
-			var placa = PerguntarPlaca((string)_inspecao.InspecaoMovelLaudo.PlacaLogica);
+			var placa = PerguntarPlaca(_inspecao.InspecaoMovelLaudo.PlacaLogica);
 			if (placa == null)
 				return;
 			if (!NumeroPlaca.Validar(placa)) {
@@ -494,7 +494,7 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas {
 			var placa = _inspecao.InspecaoMovelLaudo.PlacaLogica;
 		    // The last report is looked up only for a well-formed plate; for any other plate the
 		    // requirement label is updated with an empty string.
-		    if (NumeroPlaca.Validar((string)placa))
+		    if (NumeroPlaca.Validar(placa))
 			{
 				retorno = InspecaoLaudo.ObterUltimoLaudo(placa);
 			}
@@ -709,7 +709,7 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas {
 		#region OS
 
 		void BuscarOS() {
-			if (string.IsNullOrEmpty((string)_inspecao.InspecaoMovelLaudo.PlacaLogica)) {
+			if (string.IsNullOrEmpty(_inspecao.InspecaoMovelLaudo.PlacaLogica)) {
 				Dialogo.MostraAlerta("Infome uma placa válida!");
 				return;
 			}

@@ -226,13 +226,12 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
         /// </summary>
         private void DesativarInspecao(FormCancelarLaudo formCancelar, string observacao)
         {
-            var motivoCancelamento = MotivoCancelamento.Reutilizado;
             InspecaoLaudoSCLV.Desativar(
                     _numeroLaudoEdicao,
                     _digitoVerificadorEdicao,
                     _usuarioBiometria.NumeroDENATRAN.Value,
                     false,
-                    motivoCancelamento,
+                    MotivoCancelamento.Reutilizado,
                     observacao);
 
             _inspecao.InspecaoMovelLaudo.CodigoInspecaoMovelOriginal = null;
@@ -531,8 +530,7 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
         private bool ObterEstadoTaxa()
         {
             // A fee counts as settled only when one is attached and marked paid.
-            var estado = (_inspecao.Taxa != null && _inspecao.Taxa.Pago);
-            return estado;
+            return _inspecao.Taxa != null && _inspecao.Taxa.Pago;
         }
 
         private void AtualizaServicos()

@@ -71,7 +71,7 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
             return new Empresa
             {
                 TipoEmpresa = (TipoEmpresa)TipoEmpresaEnum.Vistoriador,
-                CodGrupoOrgao = (int)Orgao.Instancia.Codigo,
+                CodGrupoOrgao = Orgao.Instancia.Codigo,
                 Codigo = Orgao.Instancia.CodigoEmpresa
             };
         }
@@ -95,7 +95,7 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
             try
             {
                 // A missing original inspection code becomes 0 before the cast.
-                var filmagem = WSEnvioUGC.BuscarStatusFilmagem((int)_inspecaoMovelLaudo.CodigoInspecaoMovelOriginal.GetValueOrDefault());
+                var filmagem = WSEnvioUGC.BuscarStatusFilmagem(_inspecaoMovelLaudo.CodigoInspecaoMovelOriginal.GetValueOrDefault());
 
                 // Status Id 2 is the only one that ends polling and marks the video as confirmed.
                 if (filmagem.Id == 2)
@@ -241,7 +241,7 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
                 return;
             }
 
-            var formPedido = new FormPedido((NumeroChassi)_chassiRetornoBIN, _inspecao.InspecaoMovelLaudo.CodTipoInspecaoMovel, Orgao.Instancia.CNPJ);
+            var formPedido = new FormPedido(_chassiRetornoBIN, _inspecao.InspecaoMovelLaudo.CodTipoInspecaoMovel, Orgao.Instancia.CNPJ);
 
             // Only an OK result replaces the order number; cancelling keeps the previous value.
             if (formPedido.ShowDialog() == DialogResult.OK)

@@ -134,8 +134,8 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
             {
                 Documento = new Documento
                 {
-                    Aprovado = ((Inspecao)_inspecao).Conforme && !comApontamentos,
-                    AprovadoComApontamentos = ((Inspecao)_inspecao).Conforme & comApontamentos,
+                    Aprovado = _inspecao.Conforme && !comApontamentos,
+                    AprovadoComApontamentos = _inspecao.Conforme & comApontamentos,
                     DiveregenciaDados = false,
                     VeiculoComRestricoes = false,
                     ProcureDETRAN = false,
@@ -167,9 +167,9 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
                     CEP = cepProp,
                     CPF_CNPJ = cpfProp,
                     Endereco = logradouroProp,
-                    Municipio = ((Inspecao)_inspecao)?.Municipio,
-                    Nome = ((Inspecao)_inspecao)?.Proprietario,
-                    UF = ((Inspecao)_inspecao)?.UF != null ? ((Inspecao)_inspecao)?.UF?.Sigla : null
+                    Municipio = _inspecao?.Municipio,
+                    Nome = _inspecao?.Proprietario,
+                    UF = _inspecao?.UF != null ? _inspecao?.UF?.Sigla : null
                 },
                 Servicos = new List<GeradorLaudoSclvDominio.Servico>(),
 

@@ -234,7 +234,7 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
 
             if (String.IsNullOrEmpty(_inspecao.NumeroOS))
             {
-                Control erroPara = (!btnOS.Visible) ? erroPara = txtOS : erroPara = btnOS;
+                Control erroPara = !btnOS.Visible ? (Control)txtOS : btnOS;
 
                 retorno = false;
                 this.errorProvider1.SetError(erroPara, "Digite/Selecione a Ordem de Serviço.");

@@ -433,7 +433,7 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
             if (!_inspecao.InspecaoMovelLaudo.CodigoInspecaoMovelOriginal.HasValue)
                 _inspecao.InspecaoMovelLaudo.CodTipoInspecaoMovel = 1;
             else
-                _inspecao.InspecaoMovelLaudo.CodTipoInspecaoMovel = WSEnvioUGC.ObterCodTipoInspecaoMovel((int)_inspecaoMovelLaudo.CodigoInspecaoMovelOriginal.Value);
+                _inspecao.InspecaoMovelLaudo.CodTipoInspecaoMovel = WSEnvioUGC.ObterCodTipoInspecaoMovel(_inspecaoMovelLaudo.CodigoInspecaoMovelOriginal.Value);
 
             // The test sheet has to receive the type before it is used, so it can adapt its items
             // to that type.
