@@ -98,7 +98,7 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
                 var filmagem = WSEnvioUGC.BuscarStatusFilmagem(_inspecaoMovelLaudo.CodigoInspecaoMovelOriginal.GetValueOrDefault());
 
                 // Status Id 2 is the only one that ends polling and marks the video as confirmed.
-                if (filmagem.Id == 2)
+                if (filmagem.Id == IdStatusFilmagemEnviado)
                 {
                     // Polling stops here so later ticks cannot overwrite the confirmed status.
                     timerStatusFilmagem.Stop();
@@ -276,7 +276,7 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
         {
             // The engine number field stays enabled only while fewer than 3 mismatches are
             // recorded; counts 0, 1 and 2 leave it editable, and 3 or more lock it.
-            mskMotor.Enabled = _qtdMotorDivergente < 3;
+            mskMotor.Enabled = _qtdMotorDivergente < QuantidadeMaximaErroMotor;
         }
 
         private void AtualizarMotorDivergente()

@@ -30,13 +30,13 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
 
             // A photo counts as attached only if the list has an entry of this category and the
             // shown image is not the placeholder. Either condition alone fails the check.
-            if (_inspecao.InspecaoMovelLaudo.Fotos.FirstOrDefault(f => f.CodCategoriaFoto == 13) == null || _inspecao.InspecaoMovelLaudo.FotoChassi == Resources.no_image)
+            if (_inspecao.InspecaoMovelLaudo.Fotos.FirstOrDefault(f => f.CodCategoriaFoto == (int)TipoCategoriaFoto.FotoChassi) == null || _inspecao.InspecaoMovelLaudo.FotoChassi == Resources.no_image)
             {
                 retorno = false;
                 this.errorProvider1.SetError(picChassi, "Anexe a foto do chassi.");
             }
 
-            if (_inspecao.InspecaoMovelLaudo.Fotos.FirstOrDefault(f => f.CodCategoriaFoto == 10) == null || _inspecao.InspecaoMovelLaudo.FotoMotor == Resources.no_image)
+            if (_inspecao.InspecaoMovelLaudo.Fotos.FirstOrDefault(f => f.CodCategoriaFoto == (int)TipoCategoriaFoto.FotoMotor) == null || _inspecao.InspecaoMovelLaudo.FotoMotor == Resources.no_image)
             {
                 retorno = false;
                 this.errorProvider1.SetError(picMotor, "Anexe a foto do motor.");
@@ -88,12 +88,12 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
         {
             bool retorno = true;
 
-            if (_inspecao.InspecaoMovelLaudo.Fotos.FirstOrDefault(f => f.CodCategoriaFoto == 36) == null || _inspecao.InspecaoMovelLaudo.FotoCRLV == Resources.no_image)
+            if (_inspecao.InspecaoMovelLaudo.Fotos.FirstOrDefault(f => f.CodCategoriaFoto == (int)TipoCategoriaFoto.FotoCRLV) == null || _inspecao.InspecaoMovelLaudo.FotoCRLV == Resources.no_image)
             {
                 retorno = false;
                 this.errorProvider1.SetError(picCRLV, "Anexe a foto do CRLV.");
             }
-            if (_inspecao.InspecaoMovelLaudo.Fotos.FirstOrDefault(f => f.CodCategoriaFoto == 30) == null || _inspecao.InspecaoMovelLaudo.FotoHodometro == Resources.no_image)
+            if (_inspecao.InspecaoMovelLaudo.Fotos.FirstOrDefault(f => f.CodCategoriaFoto == (int)TipoCategoriaFoto.FotoHodometro) == null || _inspecao.InspecaoMovelLaudo.FotoHodometro == Resources.no_image)
             {
                 retorno = false;
                 this.errorProvider1.SetError(picHodometro, "Anexe a foto do Hodômetro.");
@@ -127,7 +127,7 @@ namespace ZenvaTro.OIC.CertificadosECV.Rotinas
             // other type passes at once.
             if (1 == _inspecao.InspecaoMovelLaudo.CodTipoInspecaoMovel || 21 == _inspecao.InspecaoMovelLaudo.CodTipoInspecaoMovel)
             {
-                if (_inspecao.InspecaoMovelLaudo.Fotos.FirstOrDefault(f => f.CodCategoriaFoto == 25) == null || _inspecao.InspecaoMovelLaudo.FotoPanoramica == Resources.no_image)
+                if (_inspecao.InspecaoMovelLaudo.Fotos.FirstOrDefault(f => f.CodCategoriaFoto == (int)TipoCategoriaFoto.FotoPanoramica) == null || _inspecao.InspecaoMovelLaudo.FotoPanoramica == Resources.no_image)
                 {
                     retorno = false;
                     this.errorProvider1.SetError(picPanoramica, "Capture uma foto da panorâmica.");
