@@ -2,7 +2,9 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
+using Npgsql;
 using StandIns.Registros;
 using Xunit;
 using ZenvaTro.OIC.CertificadosECV;
@@ -49,6 +51,33 @@ namespace Tests
           Assert.Contains(Tela.Campo<ListBox>(p, "lstInspecoesMoveis").Items.Cast<InspecaoMovel>(), m => m.Placa == placa);
           p.Close();
         });
+    }
+
+    [Fact]
+    public void ConexaoEncerradaNaAtualizacaoVaiAoTratadorDoPrograma()
+    {
+      Exception recebido = null;
+      ThreadExceptionEventHandler tratador = (s, e) => recebido = e.Exception;
+      Application.ThreadException += tratador;
+      try
+      {
+        using (var painel = new FormPainelECV())
+        using (var conexao = new NpgsqlConnection(Banco.StringConexao + ";Pooling=false"))
+        {
+          InspecaoMovel.BuscarAbertos();
+          // What a database restart does to the program's pooled sessions.
+          conexao.Open();
+          new NpgsqlCommand("SELECT pg_terminate_backend(pid) FROM pg_stat_activity WHERE datname = current_database() AND pid <> pg_backend_pid()", conexao).ExecuteNonQuery();
+          Tela.Chamar(painel, "timerInspecoesMoveis_Tick", null, null);
+        }
+      }
+      finally
+      {
+        Application.ThreadException -= tratador;
+        // The other ended sessions are not left to the tests that follow.
+        NpgsqlConnection.ClearAllPools();
+      }
+      Assert.Equal("57P01", Assert.IsType<PostgresException>(recebido).SqlState);
     }
 
     [Fact]

@@ -64,9 +64,17 @@ namespace ZenvaTro.OIC.Controles.Formularios
     /// <summary>Refreshes the three lists; also called directly, with null arguments.</summary>
     protected void timerInspecoesMoveis_Tick(object sender, EventArgs e)
     {
-      Preenche(lstInspecoesMoveis, InspecaoMovel.BuscarAbertos());
-      Preenche(lstSalvoLocalmente, InspecaoMovel.BuscarSalvosLocalmente());
-      Preenche(lstNaoImpresso, InspecaoMovel.BuscarNaoImpressos());
+      // Under Mono a timer's Tick runs outside the dispatch that hands errors to Application.ThreadException.
+      try
+      {
+        Preenche(lstInspecoesMoveis, InspecaoMovel.BuscarAbertos());
+        Preenche(lstSalvoLocalmente, InspecaoMovel.BuscarSalvosLocalmente());
+        Preenche(lstNaoImpresso, InspecaoMovel.BuscarNaoImpressos());
+      }
+      catch (Exception ex)
+      {
+        Application.OnThreadException(ex);
+      }
     }
 
     static void Preenche(ListBox lista, List<InspecaoMovel> movimentos)
